@@ -2,7 +2,7 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using VALLAVIO.Entities;
-using CmsField = VALLAVIO.Entities.LienHeKhoaHocFields;
+using CmsField = VALLAVIO.Entities.LienHeKhoaHocColumn;
 using VALLAVIO.Data;
 namespace VALLAVIO.Data.SqlClient
 {
