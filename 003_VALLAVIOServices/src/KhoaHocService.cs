@@ -1,0 +1,39 @@
+#region System
+
+using System;
+using System.Resources;
+
+#endregion
+
+#region VALLAVIO
+
+using VALLAVIO.Data;
+using VALLAVIO.Entities;
+
+#endregion
+
+#region Microsoft.Practices.EnterpriseLibrary
+
+using Microsoft.Practices.EnterpriseLibrary.Logging;
+using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+
+#endregion
+
+namespace VALLAVIO.Services
+{
+    /// <summary>
+    /// A facade for business processes associated with the KhoaHoc object.
+    /// </summary>
+    [CLSCompliant(true)]
+    public class KhoaHocService : KhoaHocServiceBase
+    {
+        #region Constructor
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="KhoaHocService" /> class.
+        /// </summary>
+        public KhoaHocService() : base() {}
+
+        #endregion
+    }
+}
