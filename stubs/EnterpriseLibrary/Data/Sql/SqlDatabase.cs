@@ -1,7 +1,6 @@
 // Stands in for Enterprise Library's Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase. SQL
 // Server is replaced by an SQLite file ("Data Source=<file>") through Mono.Data.Sqlite; TSqlBatch
 // runs the project's T-SQL there.
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -31,21 +30,13 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 		/// <summary>
 		/// A new SQLite connection. Its transactions are Serializable (the default) or ReadCommitted;
 		/// a command waits up to its CommandTimeout for a lock that another connection holds. The file
-		/// is in WAL mode, so an open transaction that has only read does not block a writer, as on SQL Server.
+		/// is in WAL mode, so a (deferred, ReadCommitted) transaction that has only read does not block a
+		/// writer, as on SQL Server.
 		/// </summary>
 		public override DbConnection CreateConnection()
 		{
-			lock (walFiles)
-				if (walFiles.Add(ConnectionString))
-					using (SqliteConnection connection = new SqliteConnection(ConnectionString))
-					{
-						connection.Open();
-						new SqliteCommand("PRAGMA journal_mode=WAL", connection).ExecuteScalar();
-					}
-			return new SqliteConnection(ConnectionString);
+			return new SqliteConnection(ConnectionString + ";Journal Mode=Wal");
 		}
-
-		static readonly HashSet<string> walFiles = new HashSet<string>();
 
 		protected override int Run(DbCommand command, DbConnection connection, DataSet results)
 		{
