@@ -10,7 +10,10 @@ void Inserting(object sender, DetailsViewInsertEventArgs e)
 <html><head><title>Videos</title></head>
 <body><form runat="server">
 <h1>Videos</h1>
-<data:VideoDataSource id="videos" runat="server" />
+<p>TieuDe: <asp:TextBox id="search" runat="server" /> <asp:Button id="find" runat="server" Text="Find" /></p>
+<data:VideoDataSource id="videos" runat="server" SelectMethod="Find">
+	<SelectParameters><data:VideoFilter Column="TieuDe" ControlID="search" /></SelectParameters>
+</data:VideoDataSource>
 <asp:GridView id="list" runat="server" DataSourceID="videos" AutoGenerateColumns="false" EmptyDataText="No video yet.">
 	<Columns>
 		<asp:BoundField DataField="Id" HeaderText="Id" />

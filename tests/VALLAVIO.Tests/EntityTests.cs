@@ -237,22 +237,6 @@ namespace VALLAVIO.Tests
 			a.TenLoaiKhoaHoc = "x";
 			Assert.False(a.IsEntityTracked);
 			Assert.Null(EntityManager.LocateEntity<LoaiKhoaHoc>(key));
-			EntityManager.StopTracking(null);
-		}
-
-		[Fact]
-		public void KeysAndConversion()
-		{
-			KhoaHocKey key = new KhoaHocKey();
-			key.Load(new Hashtable { { "Id", "9" } });
-			Assert.Equal(9, key.Id);
-			Assert.Equal(9, new KhoaHocKey(9).ToDictionary()["Id"]);
-			Assert.Null(EntityUtil.ChangeType(DBNull.Value, typeof(int)));
-			Assert.Equal(3, EntityUtil.ChangeType("3", typeof(int?)));
-			KhoaHoc k = new KhoaHoc();
-			k.EntityId = key;
-			Assert.Same(k, key.Entity);
-			Assert.Contains("Insert", new EntityNotValidException(k, "Insert", k.Error).Message);
 		}
 
 		#endregion

@@ -122,12 +122,15 @@ namespace VALLAVIO.Tests
 			source.SelectParameters.Add("Id", ids[0].ToString());
 			Assert.Equal(ids[0], Select<Video>(source, out total).Single().Id);
 
-			// The cache keeps a page until a write through a data source; the key differs by method and page.
+			// The cache keeps a page until a write through a data source; the key differs by method, page and parameters.
 			source.EnableCaching = true;
 			source.SelectMethod = VideoSelectMethod.GetByIdLoaiVideo;
 			Assert.Equal(3, Select<Video>(source, out total, 0, 10).Count);
 			Assert.True(new VideoService().Insert(VideoService.CreateVideo(loai, "d", "t", "m", Day, true)));
 			Assert.Equal(3, Select<Video>(source, out total, 0, 10).Count);
+			source.SelectParameters["IdLoaiVideo"].DefaultValue = "0";
+			Assert.Empty(Select<Video>(source, out total, 0, 10));
+			source.SelectParameters["IdLoaiVideo"].DefaultValue = loai.ToString();
 			Assert.Equal(4, Select<Video>(source, out total, 0, 9).Count);
 			source.SelectMethod = VideoSelectMethod.GetPaged;
 			Assert.Equal(4, Select<Video>(source, out total, 0, 10).Count);
@@ -182,6 +185,9 @@ namespace VALLAVIO.Tests
 			source = new VideoDataSource { SelectMethod = VideoSelectMethod.Find, OrderBy = "Id DESC" };
 			source.FilterParameters = new VideoExpressionBuilder().Parse("IdLoaiVideo = " + loai + "; TrangThai=True");
 			Assert.Equal("Lọc hai", Select<Video>(source, out total).First().TieuDe);
+			source = new VideoDataSource { SelectMethod = VideoSelectMethod.Find };
+			source.SelectParameters.Add(new VideoFilter { Column = VideoColumn.MaCode });
+			Assert.True(Select<Video>(source, out total).Count >= 2);
 			Assert.Throws<ArgumentException>(() => new VideoExpressionBuilder().Parse("TieuDe"));
 		}
 

@@ -101,9 +101,9 @@ namespace VALLAVIO.Web.Data
 				for (int i = 0; i < values.Count; i++)
 				{
 					ISqlFilter filter = _owner.SelectParameters[i] as ISqlFilter;
-					if (filter == null || values[i] == null) continue;
+					if (filter == null) continue;
 					if (filters == null) filters = new SqlFilterParameterCollection();
-					filter.AddTo(filters, values[i]);
+					if (values[i] != null) filter.AddTo(filters, values[i]);
 				}
 				return filters ?? _owner.FilterParameters;
 			}
@@ -201,6 +201,18 @@ namespace VALLAVIO.Web.Data
 		}
 
 		/// <summary>
+		/// Gets the where clause, the order and the select parameters' values, so that the cache keeps
+		/// another filter, sort or key apart.
+		/// </summary>
+		private string CacheState()
+		{
+			string state = ":" + WhereClause + ":" + OrderBy;
+			foreach (DictionaryEntry value in _owner.SelectParameters.GetValues(HttpContext.Current, _owner))
+				state += ":" + value.Key + "=" + value.Value;
+			return state;
+		}
+
+		/// <summary>
 		/// Selects a page, from the cache when caching is on, and deep loads it when asked.
 		/// </summary>
 		protected override IEnumerable ExecuteSelect(DataSourceSelectArguments arguments)
@@ -212,7 +224,7 @@ namespace VALLAVIO.Web.Data
 			_isDeepLoaded = false;
 			GetSelectParameters(GetParameterValues());
 			int count;
-			string key = _owner.EnableCaching ? _owner.GetCacheKey(_startIndex, _pageSize) : null;
+			string key = _owner.EnableCaching ? _owner.GetCacheKey(_startIndex, _pageSize) + CacheState() : null;
 			object[] cached = key == null ? null : MemoryCache.Default.Get(key) as object[];
 			if (cached != null)
 			{
