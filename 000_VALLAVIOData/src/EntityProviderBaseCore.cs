@@ -75,26 +75,9 @@ namespace VALLAVIO.Data.Bases
 		{
 			return GetPaged(null, whereClause, orderBy, pageIndex, pageLength, out count);
 		}
-
-		/// <summary>
-		/// Gets the rows whose columns equal the values of the where clause.
-		/// </summary>
-		public TList<Entity> Find(string whereClause)
-		{
-			int count;
-			return Find((TransactionManager)null, whereClause, 0, int.MaxValue, out count);
-		}
 		#endregion
 
 		#region Save
-		/// <summary>
-		/// Deletes the row of the key.
-		/// </summary>
-		public virtual bool Delete(TransactionManager transactionManager, EntityKey key)
-		{
-			return Delete(transactionManager, Id(key));
-		}
-
 		/// <summary>
 		/// Deletes the entity's row.
 		/// </summary>

@@ -3,6 +3,8 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Data.Common;
 
+[assembly: CLSCompliant(true)]
+
 namespace VALLAVIO.Data.Bases
 {
 	/// <summary>

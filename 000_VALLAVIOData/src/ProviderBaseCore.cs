@@ -13,10 +13,13 @@ namespace VALLAVIO.Data.Bases
 	public abstract class ProviderBaseCore
 	{
 		/// <summary>The connection string.</summary>
+		[CLSCompliant(false)]
 		protected string connectionString;
 		/// <summary>Whether commands call stored procedures rather than run their bodies as text.</summary>
+		[CLSCompliant(false)]
 		protected bool useStoredProcedure;
 		/// <summary>The provider invariant name.</summary>
+		[CLSCompliant(false)]
 		protected string providerInvariantName;
 
 		/// <summary>
@@ -73,7 +76,8 @@ namespace VALLAVIO.Data.Bases
 
 		/// <summary>
 		/// Skips <paramref name="start"/> rows, then adds up to <paramref name="pageLength"/> entities, each read by
-		/// <paramref name="read"/>. With entity tracking on, a tracked entity is reused, and refreshed unless it has changes.
+		/// <paramref name="read"/>. With entity tracking on, a tracked entity is reused, and refreshed unless it has changes;
+		/// the refresh leaves it Unchanged and tracked.
 		/// </summary>
 		protected static TList<T> FillRows<T>(IDataReader reader, TList<T> rows, int start, int pageLength, Action<T> read) where T : EntityBase, new()
 		{
@@ -87,7 +91,10 @@ namespace VALLAVIO.Data.Bases
 				if (entity.EntityState == EntityState.Added || entity.EntityState == EntityState.Unchanged)
 				{
 					entity.SuppressEntityEvents = true;
+					bool tracked = entity.IsEntityTracked;
+					entity.IsEntityTracked = false;
 					read(entity);
+					entity.IsEntityTracked = tracked;
 					entity.EntityTrackingKey = key;
 					entity.AcceptChanges();
 					entity.SuppressEntityEvents = false;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Xml.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Data;
+using VALLAVIO.Entities;
 
 namespace VALLAVIO.Data
 {
@@ -20,7 +21,7 @@ namespace VALLAVIO.Data
 		/// Returns a command that calls the stored procedure <paramref name="name"/>, or, when
 		/// <paramref name="useStoredProcedure"/> is false, runs its body from <c>Procedures.xml</c> as text.
 		/// </summary>
-		/// <exception cref="ArgumentException">Procedures.xml has no procedure of that name.</exception>
+		/// <exception cref="ArgumentException"><paramref name="useStoredProcedure"/> is false and Procedures.xml has no procedure of that name.</exception>
 		public static DbCommand GetCommandWrapper(Database database, string name, bool useStoredProcedure)
 		{
 			return useStoredProcedure ? database.GetStoredProcCommand(name) : database.GetSqlStringCommand(GetBody(name));
@@ -36,7 +37,9 @@ namespace VALLAVIO.Data
 		/// <exception cref="ArgumentException">orderBy names something other than a column and ASC or DESC.</exception>
 		public static DbCommand GetCommandWrapper(Database database, string name, Type columnEnum, SqlFilterParameterCollection filters, string orderBy, int start, int pageLength)
 		{
-			string table = "dbo." + columnEnum.Name.Substring(0, columnEnum.Name.Length - "Column".Length);
+			// The entity of KhoaHocColumn is KhoaHoc, beside it; its TableName is the table's name.
+			Type entity = columnEnum.Assembly.GetType(columnEnum.Namespace + "." + columnEnum.Name.Substring(0, columnEnum.Name.Length - "Column".Length), true);
+			string table = "dbo." + ((EntityBase)Activator.CreateInstance(entity)).TableName;
 			List<string> where = new List<string>();
 			foreach (SqlFilterParameter filter in filters)
 				where.Add(String.Format("[{0}] {1} {2}", filter.ColumnName, filter.Operator, filter.Name));

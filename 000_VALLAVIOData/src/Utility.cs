@@ -41,6 +41,22 @@ namespace VALLAVIO.Data
 			return Open(transactionManager).Database.ExecuteReader(commandWrapper, transactionManager.TransactionObject);
 		}
 
+		/// <summary>
+		/// Runs the command on its own connection; returns the first column of its first row.
+		/// </summary>
+		public static object ExecuteScalar(Database database, DbCommand commandWrapper)
+		{
+			return database.ExecuteScalar(commandWrapper);
+		}
+
+		/// <summary>
+		/// Runs the command in the open transaction; returns the first column of its first row.
+		/// </summary>
+		public static object ExecuteScalar(TransactionManager transactionManager, DbCommand commandWrapper)
+		{
+			return Open(transactionManager).Database.ExecuteScalar(commandWrapper, transactionManager.TransactionObject);
+		}
+
 		private static TransactionManager Open(TransactionManager transactionManager)
 		{
 			if (!transactionManager.IsOpen)

@@ -410,11 +410,11 @@ namespace VALLAVIO.Data.SqlClient
 			OnDataRequesting(new CommandEventArgs(commandWrapper, "Update", entity));
 			if(transactionManager != null)
 			{
-				results = Convert.ToInt32(transactionManager.Database.ExecuteScalar(commandWrapper, transactionManager.TransactionObject));
+				results = Convert.ToInt32(Utility.ExecuteScalar(transactionManager, commandWrapper));
 			}
 			else
 			{
-				results = Convert.ToInt32(database.ExecuteScalar(commandWrapper));
+				results = Convert.ToInt32(Utility.ExecuteScalar(database, commandWrapper));
 			}
 			if (DataRepository.Provider.EnableEntityTracking) EntityManager.StopTracking(entity.EntityTrackingKey);
 			entity.AcceptChanges();

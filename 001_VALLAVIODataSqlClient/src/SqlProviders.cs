@@ -1,3 +1,5 @@
+[assembly: System.CLSCompliant(true)]
+
 namespace VALLAVIO.Data.SqlClient
 {
 	// The SqlClient providers that no file of their own holds; each adds nothing to its base.

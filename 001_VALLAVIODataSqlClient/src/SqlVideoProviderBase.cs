@@ -127,7 +127,7 @@ namespace VALLAVIO.Data.SqlClient
 			if (whereClause.IndexOf(";") > -1) return new TList<Video>();
 			Database database = new SqlDatabase(_connectionString);
 			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.Video_Find", _useStoredProcedure);
-			//create an additional parameter to support server-side paging, SearchUsingOR, etc.
+			//SearchUsingOR: whether the where clause joins its terms with OR
 			bool searchUsingOR = false;
 			if(whereClause.IndexOf(" OR ") > 0)
 				searchUsingOR = true;
@@ -204,7 +204,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				
 				VideoProviderBaseCore.Fill(reader, rows, start, pageLength);
-				//get the count, output parameter
+				//get the count, the second result set
 				if (reader.NextResult())
 				{
 					if(reader.Read())
@@ -244,8 +244,6 @@ namespace VALLAVIO.Data.SqlClient
 			Database database = new SqlDatabase(_connectionString);
 			DbCommand commandWrapper = 
 						StoredProcedureProvider.GetCommandWrapper(database, "dbo.Video_Find_Dynamic", typeof(VideoColumn), sqlFilterParameters, orderBy, start , pageLength );
-			// The command names the table after the column enum; the Video table is tbVideos.
-			commandWrapper.CommandText = commandWrapper.CommandText.Replace("FROM dbo.Video", "FROM dbo.tbVideos");
 			//set the parameters values
 			for(int i=0; i < sqlFilterParameters.Count; i++)
 				database.AddInParameter(commandWrapper, sqlFilterParameters[i].Name, sqlFilterParameters[i].DbType, sqlFilterParameters[i].GetValue());
@@ -266,7 +264,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				VideoProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
-				//get the count, output parameter
+				//get the count, the second result set
 				if (reader.NextResult())
 				{
 					if(reader.Read())
@@ -318,7 +316,7 @@ namespace VALLAVIO.Data.SqlClient
 				}				
 				VideoProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
-				//get the count, output parameter
+				//get the count, the second result set
 				if (reader.NextResult())
 				{
 					if(reader.Read())
@@ -377,7 +375,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				VideoProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
-				//get the count, output parameter
+				//get the count, the second result set
 				if (reader.NextResult())
 				{
 					if(reader.Read())
@@ -429,7 +427,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				VideoProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
-				//get the count, output parameter
+				//get the count, the second result set
 				if (reader.NextResult())
 				{
 					if(reader.Read())
@@ -481,7 +479,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				VideoProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
-				//get the count, output parameter
+				//get the count, the second result set
 				if (reader.NextResult())
 				{
 					if(reader.Read())

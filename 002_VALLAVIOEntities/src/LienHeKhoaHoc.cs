@@ -16,7 +16,7 @@ namespace VALLAVIO.Entities
 	/// </summary>
 	[Serializable]
 	[DataObject]
-	public abstract class LienHeKhoaHocBase : EntityBase, IEntityId<LienHeKhoaHocKey>
+	public abstract class LienHeKhoaHocBase : EntityBase
 	{
 		int id;
 		int idKhoaHoc;
@@ -45,33 +45,6 @@ namespace VALLAVIO.Entities
 		public override string[] TableColumns
 		{
 			get { return new string[] { "Id", "IdKhoaHoc" }; }
-		}
-
-		public LienHeKhoaHocKey EntityId
-		{
-			get { return new LienHeKhoaHocKey(this); }
-			set { this.Id = value.Id; }
-		}
-	}
-
-	/// <summary>
-	/// The primary key of the LienHeKhoaHoc table.
-	/// </summary>
-	[Serializable]
-	public class LienHeKhoaHocKey : EntityKeyBase
-	{
-		public LienHeKhoaHocKey()
-		{
-		}
-
-		public LienHeKhoaHocKey(int id)
-		{
-			this.Id = id;
-		}
-
-		public LienHeKhoaHocKey(LienHeKhoaHocBase entity)
-			: base(entity)
-		{
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace VALLAVIO.Entities
 	/// </summary>
 	[Serializable]
 	[DataObject]
-	public abstract class LoaiKhoaHocBase : EntityBase, IEntityId<LoaiKhoaHocKey>
+	public abstract class LoaiKhoaHocBase : EntityBase
 	{
 		int id;
 		string tenLoaiKhoaHoc = String.Empty;
@@ -53,33 +53,6 @@ namespace VALLAVIO.Entities
 		public override string[] TableColumns
 		{
 			get { return new string[] { "Id", "TenLoaiKhoaHoc", "TrangThai" }; }
-		}
-
-		public LoaiKhoaHocKey EntityId
-		{
-			get { return new LoaiKhoaHocKey(this); }
-			set { this.Id = value.Id; }
-		}
-	}
-
-	/// <summary>
-	/// The primary key of the LoaiKhoaHoc table.
-	/// </summary>
-	[Serializable]
-	public class LoaiKhoaHocKey : EntityKeyBase
-	{
-		public LoaiKhoaHocKey()
-		{
-		}
-
-		public LoaiKhoaHocKey(int id)
-		{
-			this.Id = id;
-		}
-
-		public LoaiKhoaHocKey(LoaiKhoaHocBase entity)
-			: base(entity)
-		{
 		}
 	}
 }

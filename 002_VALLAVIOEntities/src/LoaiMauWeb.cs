@@ -16,7 +16,7 @@ namespace VALLAVIO.Entities
 	/// </summary>
 	[Serializable]
 	[DataObject]
-	public abstract class LoaiMauWebBase : EntityBase, IEntityId<LoaiMauWebKey>
+	public abstract class LoaiMauWebBase : EntityBase
 	{
 		int id;
 		string tenLoaiMauWeb = String.Empty;
@@ -53,33 +53,6 @@ namespace VALLAVIO.Entities
 		public override string[] TableColumns
 		{
 			get { return new string[] { "Id", "TenLoaiMauWeb", "TrangThai" }; }
-		}
-
-		public LoaiMauWebKey EntityId
-		{
-			get { return new LoaiMauWebKey(this); }
-			set { this.Id = value.Id; }
-		}
-	}
-
-	/// <summary>
-	/// The primary key of the LoaiMauWeb table.
-	/// </summary>
-	[Serializable]
-	public class LoaiMauWebKey : EntityKeyBase
-	{
-		public LoaiMauWebKey()
-		{
-		}
-
-		public LoaiMauWebKey(int id)
-		{
-			this.Id = id;
-		}
-
-		public LoaiMauWebKey(LoaiMauWebBase entity)
-			: base(entity)
-		{
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace VALLAVIO.Entities
 	/// </summary>
 	[Serializable]
 	[DataObject]
-	public abstract class LoaiQuangCaoBase : EntityBase, IEntityId<LoaiQuangCaoKey>
+	public abstract class LoaiQuangCaoBase : EntityBase
 	{
 		int id;
 		string tenLoaiQuangCao = String.Empty;
@@ -53,33 +53,6 @@ namespace VALLAVIO.Entities
 		public override string[] TableColumns
 		{
 			get { return new string[] { "Id", "TenLoaiQuangCao", "TrangThai" }; }
-		}
-
-		public LoaiQuangCaoKey EntityId
-		{
-			get { return new LoaiQuangCaoKey(this); }
-			set { this.Id = value.Id; }
-		}
-	}
-
-	/// <summary>
-	/// The primary key of the LoaiQuangCao table.
-	/// </summary>
-	[Serializable]
-	public class LoaiQuangCaoKey : EntityKeyBase
-	{
-		public LoaiQuangCaoKey()
-		{
-		}
-
-		public LoaiQuangCaoKey(int id)
-		{
-			this.Id = id;
-		}
-
-		public LoaiQuangCaoKey(LoaiQuangCaoBase entity)
-			: base(entity)
-		{
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace VALLAVIO.Entities
 	/// </summary>
 	[Serializable]
 	[DataObject]
-	public abstract class LoaiVideoBase : EntityBase, IEntityId<LoaiVideoKey>
+	public abstract class LoaiVideoBase : EntityBase
 	{
 		int id;
 		string tenLoaiVideo = String.Empty;
@@ -53,33 +53,6 @@ namespace VALLAVIO.Entities
 		public override string[] TableColumns
 		{
 			get { return new string[] { "Id", "TenLoaiVideo", "TrangThai" }; }
-		}
-
-		public LoaiVideoKey EntityId
-		{
-			get { return new LoaiVideoKey(this); }
-			set { this.Id = value.Id; }
-		}
-	}
-
-	/// <summary>
-	/// The primary key of the tbLoaiVideos table.
-	/// </summary>
-	[Serializable]
-	public class LoaiVideoKey : EntityKeyBase
-	{
-		public LoaiVideoKey()
-		{
-		}
-
-		public LoaiVideoKey(int id)
-		{
-			this.Id = id;
-		}
-
-		public LoaiVideoKey(LoaiVideoBase entity)
-			: base(entity)
-		{
 		}
 	}
 }

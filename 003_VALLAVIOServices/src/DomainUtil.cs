@@ -7,6 +7,8 @@ using VALLAVIO.Entities;
 
 #endregion
 
+[assembly: CLSCompliant(true)]
+
 namespace VALLAVIO.Services
 {
 	/// <summary>

@@ -223,6 +223,9 @@ namespace VALLAVIO.Tests
 				KhoaHoc first = khoaHoc.GetById(null, id, 0, 1, out count);
 				Assert.True(first.IsEntityTracked);
 				Assert.Same(first, khoaHoc.GetByIdLoaiKhoaHoc(null, loai, 0, 1, out count)[0]);
+				provider.ExecuteNonQuery(CommandType.Text, "UPDATE dbo.KhoaHoc SET TomTat = N'mới' WHERE Id = " + id);
+				khoaHoc.GetById(null, id, 0, 1, out count);
+				Assert.True(first == khoaHoc.GetById(null, id, 0, 1, out count) && first.TomTat == "mới" && first.IsEntityTracked);
 				khoaHoc.Update(null, first);
 				KhoaHoc second = khoaHoc.GetById(null, id, 0, 1, out count);
 				Assert.NotSame(first, second);

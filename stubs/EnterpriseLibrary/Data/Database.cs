@@ -4,6 +4,8 @@ using System;
 using System.Data;
 using System.Data.Common;
 
+[assembly: CLSCompliant(true)]
+
 namespace Microsoft.Practices.EnterpriseLibrary.Data
 {
 	/// <summary>
