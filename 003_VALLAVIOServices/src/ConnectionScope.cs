@@ -1,6 +1,7 @@
 #region Using directives
 
 using System;
+using System.Data;
 using VALLAVIO.Data;
 using VALLAVIO.Data.Bases;
 
@@ -15,6 +16,8 @@ namespace VALLAVIO.Services
 	/// A caller runs several service calls as one unit with
 	/// <c>using (ConnectionScope scope = ConnectionScope.CreateTransaction()) { ...; scope.Complete(); }</c>:
 	/// the services do not commit the caller's transaction, and Dispose rolls back what was not completed.
+	/// The caller's transaction is Serializable, so that it may read and then write while other connections
+	/// write (on the SQLite stand-in it takes the write lock at its start); the services' own are ReadCommitted.
 	/// Without one, each service call gets its own transaction; one that the call does not commit
 	/// (VideoServiceBase's reads) stays open in the scope until the next call of the thread, or Dispose, ends it.
 	/// </remarks>
@@ -24,7 +27,6 @@ namespace VALLAVIO.Services
 
 		[ThreadStatic]
 		private static ConnectionScope current;
-		private NetTiersProvider dataProvider;
 		private TransactionManager transactionManager;
 		private bool callerTransaction;
 
@@ -41,12 +43,11 @@ namespace VALLAVIO.Services
 		}
 
 		/// <summary>
-		/// Gets or sets the data provider of the scope; <see cref="DataRepository.Provider"/> unless set.
+		/// Gets the data provider of the scope, <see cref="DataRepository.Provider"/>.
 		/// </summary>
 		public NetTiersProvider DataProvider
 		{
-			get { return dataProvider ?? DataRepository.Provider; }
-			set { dataProvider = value; }
+			get { return DataRepository.Provider; }
 		}
 
 		/// <summary>
@@ -135,7 +136,8 @@ namespace VALLAVIO.Services
 		private void Begin(bool byCaller)
 		{
 			transactionManager = DataProvider.CreateTransaction();
-			transactionManager.BeginTransaction();
+			if (byCaller) transactionManager.BeginTransaction(IsolationLevel.Serializable);
+			else transactionManager.BeginTransaction();
 			callerTransaction = byCaller;
 		}
 

@@ -1,21 +1,6 @@
 #region System
 
 using System;
-using System.Resources;
-
-#endregion
-
-#region VALLAVIO
-
-using VALLAVIO.Data;
-using VALLAVIO.Entities;
-
-#endregion
-
-#region Microsoft.Practices.EnterpriseLibrary
-
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 #endregion
 

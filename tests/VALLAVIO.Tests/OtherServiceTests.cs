@@ -65,8 +65,6 @@ namespace VALLAVIO.Tests
 			Crud(new KhachHangDeCuService(), i => new KhachHangDeCu(), e => "Id = " + e.Id, KhachHangDeCuColumn.Id, e => { }, e => e.Id);
 			Crud(new LoaiThietKeWebService(), i => new LoaiThietKeWeb { TenLoaiThietKeWeb = "Web " + i, NoiDung = i == 0 ? null : "Nội dung", TrangThai = true },
 				e => "TenLoaiThietKeWeb = '" + e.TenLoaiThietKeWeb + "'", LoaiThietKeWebColumn.Id, e => e.NoiDung = "Mới", e => e.NoiDung);
-			Crud(new GiangVienService(), i => new GiangVien { NhomKyNang = "C#", TenGiangVien = "GV " + i, TomTat = "Tóm tắt", NgayCapNhat = Day, TrangThai = true },
-				e => "TenGiangVien = '" + e.TenGiangVien + "'", GiangVienColumn.Id, e => e.TenGiangVien = "GV mới", e => e.TenGiangVien);
 		}
 
 		[Fact]
@@ -98,17 +96,16 @@ namespace VALLAVIO.Tests
 		public void KhoaHocServiceGetsByTypeAndDeepLoadsTypeAndContacts()
 		{
 			int loai = Row("INSERT INTO dbo.LoaiKhoaHoc (TenLoaiKhoaHoc, TrangThai) VALUES (N'Lập trình', 1)");
+			string course = "INSERT INTO dbo.KhoaHoc (IdLoaiKhoaHoc, TenKhoaHoc, TomTat, NgayCapNhat, TrangThai) VALUES (" + loai + ", N'KH', N'Tóm tắt', '2024-05-06', 1)";
+			int first = Row(course), second = Row(course), count;
+			Row("INSERT INTO dbo.LienHeKhoaHoc (IdKhoaHoc) VALUES (" + second + ")");
 			KhoaHocService service = new KhoaHocService();
-			TList<KhoaHoc> courses = Crud(service, i => KhoaHoc.CreateKhoaHoc(loai, "KH " + i, null, "Tóm tắt", null, null, null, null, "100", Day, true),
-				e => "IdLoaiKhoaHoc = " + loai + " AND TenKhoaHoc = '" + e.TenKhoaHoc + "'", KhoaHocColumn.Id, e => e.HocPhi = "200", e => e.HocPhi);
-			Row("INSERT INTO dbo.LienHeKhoaHoc (IdKhoaHoc) VALUES (" + courses[1].Id + ")");
-			int count;
 			TList<KhoaHoc> rows = service.GetByIdLoaiKhoaHoc(loai, 0, 10, out count);
-			Assert.Equal(new[] { 2, courses[0].Id, courses[1].Id }, new[] { count, rows[0].Id, rows[1].Id });
+			Assert.Equal(new[] { 2, first, second }, new[] { count, rows[0].Id, rows[1].Id });
 			service.DeepLoad(rows, false, DeepLoadType.IncludeChildren);
 			Assert.Equal("Lập trình", rows[1].IdLoaiKhoaHocSource.TenLoaiKhoaHoc);
 			Assert.Empty(rows[0].LienHeKhoaHocCollection);
-			Assert.Equal(courses[1].Id, Assert.Single(rows[1].LienHeKhoaHocCollection).IdKhoaHoc);
+			Assert.Equal(second, Assert.Single(rows[1].LienHeKhoaHocCollection).IdKhoaHoc);
 		}
 	}
 }

@@ -13,8 +13,9 @@ using Xunit;
 namespace VALLAVIO.Tests
 {
 	/// <summary>
-	/// Job 6: VideoService over tbVideos, then the rules it rests on. App.config lets only the
-	/// Admin role delete videos and has ServiceLayerExceptionPolicy rethrow.
+	/// Job 6: VideoService over tbVideos, then the rules it rests on, each also through services that
+	/// keep ServiceBase's implementation (QuangCao, KhoaHoc). App.config lets only the Admin role delete
+	/// videos and save adverts and has ServiceLayerExceptionPolicy rethrow.
 	/// </summary>
 	public class ServiceTests : IDisposable
 	{
@@ -22,6 +23,7 @@ namespace VALLAVIO.Tests
 		private static readonly IPrincipal Admin = new GenericPrincipal(new GenericIdentity("admin"), new[] { "Admin" });
 		private readonly IPrincipal principal = Thread.CurrentPrincipal;
 		private readonly VideoService service = new VideoService();
+		private readonly QuangCaoService quangCao = new QuangCaoService();
 
 		public ServiceTests()
 		{
@@ -40,6 +42,13 @@ namespace VALLAVIO.Tests
 		{
 			return Convert.ToInt32(DataRepository.Provider.ExecuteScalar(CommandType.Text,
 				"INSERT INTO dbo.tbLoaiVideos (TenLoaiVideo, TrangThai) VALUES (N'" + ten + "', 1); SELECT SCOPE_IDENTITY()"));
+		}
+
+		private static QuangCao NewAd(string ten)
+		{
+			int loai = Convert.ToInt32(DataRepository.Provider.ExecuteScalar(CommandType.Text,
+				"INSERT INTO dbo.LoaiQuangCao (TenLoaiQuangCao, TrangThai) VALUES (N'" + ten + "', 1); SELECT SCOPE_IDENTITY()"));
+			return new QuangCao { IdLoaiQuangCao = loai, TenQuangCao = ten, TrangThai = true };
 		}
 
 		private static Video New(int loai, string tieuDe)
@@ -89,6 +98,7 @@ namespace VALLAVIO.Tests
 			d.TrangThai = false;
 			service.Save(list);
 			Assert.Equal("Đổi", service.GetById(a.Id).TomTat);
+			Assert.Equal(new[] { a.Id }, Ids(service.GetPaged("IdLoaiVideo = " + loai + " AND TomTat = N'đỔi' AND TomTat LIKE N'đ_I'", "Id", 0, 10, out count)));
 			Assert.Equal(new[] { b.Id, d.Id }, Ids(service.Find("IdLoaiVideo = " + loai + " AND TrangThai = False")));
 			Assert.Equal("cc", service.GetById(c.Id).MaCode);
 
@@ -113,13 +123,17 @@ namespace VALLAVIO.Tests
 		public void CallerTransactionIsTheCallersToCommit()
 		{
 			Video undone = New(NewLoai("Giao dịch"), "undone"), kept = New(undone.IdLoaiVideo, "kept");
+			QuangCao ad = NewAd("Giao dịch");
 			using (ConnectionScope scope = ConnectionScope.CreateTransaction())
 			{
 				Assert.True(service.Insert(undone));
+				Assert.True(quangCao.Insert(ad));
 				Assert.True(scope.HasTransaction);
 				Assert.NotNull(service.GetById(undone.Id));
+				Assert.NotNull(quangCao.Get(ad.EntityId));
 			}
 			Assert.Null(service.GetById(undone.Id));
+			Assert.Null(quangCao.Get(ad.EntityId));
 
 			Assert.True(service.Insert(kept));
 			ConnectionScope.Current.Dispose();
@@ -135,7 +149,10 @@ namespace VALLAVIO.Tests
 		[Fact]
 		public void ErrorsGoThroughTheExceptionPolicy()
 		{
+			int count;
 			Assert.Throws<ArgumentException>(() => service.Find("Nope = 1"));
+			Assert.False(ConnectionScope.Current.TransactionManager.IsOpen);
+			Assert.Throws<ArgumentException>(() => quangCao.Find("Nope = 1", 0, 10, out count));
 			Assert.False(ConnectionScope.Current.TransactionManager.IsOpen);
 
 			// Swallowed where the policy's postHandlingAction is None: another domain, another configuration.
@@ -145,7 +162,7 @@ namespace VALLAVIO.Tests
 			try
 			{
 				domain.DoCallBack(FindSwallowed);
-				Assert.Equal(-1, domain.GetData("count"));
+				Assert.Equal("-1 -1", domain.GetData("count"));
 			}
 			finally
 			{
@@ -156,9 +173,9 @@ namespace VALLAVIO.Tests
 
 		private static void FindSwallowed()
 		{
-			int count;
-			if (new VideoService().Find("Nope = 1", 0, 10, out count) == null)
-				AppDomain.CurrentDomain.SetData("count", count);
+			int count, adCount;
+			if (new VideoService().Find("Nope = 1", 0, 10, out count) == null && new QuangCaoService().Find("Nope = 1", 0, 10, out adCount) == null)
+				AppDomain.CurrentDomain.SetData("count", count + " " + adCount);
 			ConnectionScope.Current.Dispose();
 		}
 
@@ -166,12 +183,17 @@ namespace VALLAVIO.Tests
 		public void RefusalComesBeforeTheData()
 		{
 			Video video = New(NewLoai("Từ chối"), "v");
+			QuangCao ad = NewAd("Từ chối");
 			service.Insert(video);
+			quangCao.Insert(ad);
 			ConnectionScope.Current.Dispose();
 			Thread.CurrentPrincipal = new GenericPrincipal(new GenericIdentity(""), null);
 			Assert.Throws<SecurityException>(() => service.Delete(video.Id));
+			ad.TenQuangCao = "Đổi";
+			Assert.Throws<SecurityException>(() => quangCao.Save(ad));
 			Assert.Null(ConnectionScope.Current.TransactionManager);
 			Assert.NotNull(service.GetById(video.Id));
+			Assert.Equal("Từ chối", quangCao.Get(ad.EntityId).TenQuangCao);
 		}
 
 		[Fact]
@@ -185,6 +207,17 @@ namespace VALLAVIO.Tests
 			Assert.Throws<EntityNotValidException>(() => service.Save(list));
 			Assert.Throws<EntityNotValidException>(() => service.Delete(list));
 			Assert.Throws<EntityNotValidException>(() => service.DeepSave(list));
+
+			// KhoaHoc has rules and its service keeps ServiceBase's checks.
+			KhoaHocService khoaHoc = new KhoaHocService();
+			KhoaHoc course = KhoaHoc.CreateKhoaHoc(1, null, null, "Tóm tắt", null, null, null, null, null, Day, true);
+			Assert.Throws<EntityNotValidException>(() => khoaHoc.Insert(course));
+			Assert.Throws<EntityNotValidException>(() => khoaHoc.Update(course));
+			Assert.Throws<EntityNotValidException>(() => khoaHoc.Save(course));
+			Assert.Throws<EntityNotValidException>(() => khoaHoc.Delete(course));
+			Assert.Throws<EntityNotValidException>(() => khoaHoc.DeepSave(course));
+			error = Assert.Throws<EntityNotValidException>(() => khoaHoc.DeepSave(new TList<KhoaHoc> { course }, DeepSaveType.IncludeChildren));
+			Assert.Contains("Ten Khoa Hoc must not be null", error.Message);
 			Assert.Null(ConnectionScope.Current.TransactionManager);
 		}
 	}

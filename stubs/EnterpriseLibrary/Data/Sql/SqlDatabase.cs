@@ -17,6 +17,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 		{
 			SqliteFunction.RegisterFunction(typeof(LenFunction));
 			SqliteFunction.RegisterFunction(typeof(ConcatFunction));
+			SqliteFunction.RegisterFunction(typeof(NoCaseCollation));
+			SqliteFunction.RegisterFunction(typeof(LikeFunction));
 		}
 
 		/// <summary>

@@ -29,7 +29,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 		private static readonly Regex CreateTable = new Regex(@"^CREATE\s+TABLE\b", Options);
 		private static readonly Regex Identity = new Regex(@"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY)?", Options);
 		private const string ProcedureTable = "CREATE TABLE IF NOT EXISTS __Procedures (Name text COLLATE NOCASE PRIMARY KEY, Definition text NOT NULL)";
-		private static readonly Regex TextType = new Regex(@"\b(n?(?:var)?char|n?text)\b(\s*\(\s*(\d+|max)\s*\))?", Options);
+		private static readonly Regex TextType = new Regex(@"\b(n?varchar)\b(\s*\(\s*(\d+|max)\s*\))?", Options);
 
 		private readonly SqliteConnection connection;
 		private readonly int timeout;
@@ -263,16 +263,19 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 
 		/// <summary>
 		/// The stored procedure's declared parameters in order (groups name, type, default and
-		/// output), and its body. Procedures are kept in the table __Procedures of the database.
+		/// output), and its body. Procedures are kept in the table __Procedures of the database, which
+		/// the first stored procedure creates.
 		/// </summary>
 		public List<Match> GetProcedure(string name, out string body)
 		{
 			name = ProcedureName(name);
-			object definition;
-			using (SqliteCommand command = NewCommand(ProcedureTable))
-				command.ExecuteNonQuery();
-			using (SqliteCommand command = NewCommand("SELECT Definition FROM __Procedures WHERE Name = @p0", name))
-				definition = command.ExecuteScalar();
+			object definition = null;
+			bool stored;
+			using (SqliteCommand command = NewCommand("SELECT count(*) FROM sqlite_master WHERE type = 'table' AND name = '__Procedures'"))
+				stored = Convert.ToInt64(command.ExecuteScalar()) > 0;
+			if (stored)
+				using (SqliteCommand command = NewCommand("SELECT Definition FROM __Procedures WHERE Name = @p0", name))
+					definition = command.ExecuteScalar();
 			if (!(definition is string)) throw new InvalidOperationException("Could not find stored procedure '" + name + "'.");
 			Match procedure = CreateProcedure.Match((string)definition);
 			body = procedure.Groups["body"].Value;
@@ -371,40 +374,34 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 		}
 
 		/// <summary>
-		/// The DbType of a T-SQL type name such as int or nvarchar(50); Object when unknown.
+		/// The DbType of a T-SQL type name that the project's SQL uses, such as int or nvarchar(50);
+		/// Object for any other.
 		/// </summary>
 		public static DbType DbTypeOf(string sqlType)
 		{
 			switch (Regex.Match(sqlType ?? "", @"^\s*(\w*)").Groups[1].Value.ToLowerInvariant())
 			{
 				case "int": case "integer": return DbType.Int32;
-				case "bigint": return DbType.Int64;
 				case "bit": return DbType.Boolean;
-				case "datetime": case "date": return DbType.DateTime;
-				case "decimal": case "numeric": case "money": return DbType.Decimal;
-				case "float": case "real": return DbType.Double;
-				case "nvarchar": case "nchar": case "ntext": return DbType.String;
-				case "varchar": case "char": case "text": return DbType.AnsiString;
+				case "datetime": return DbType.DateTime;
+				case "nvarchar": return DbType.String;
+				case "varchar": return DbType.AnsiString;
 				default: return DbType.Object;
 			}
 		}
 
 		/// <summary>
-		/// The CLR type of values of the DbType; null for Object.
+		/// The CLR type of values of a DbType that the project uses; null for any other, whose
+		/// values stay as they are.
 		/// </summary>
 		public static Type ClrTypeOf(DbType dbType)
 		{
 			switch (dbType)
 			{
 				case DbType.Int32: return typeof(int);
-				case DbType.Int64: return typeof(long);
-				case DbType.Int16: return typeof(short);
-				case DbType.Byte: return typeof(byte);
 				case DbType.Boolean: return typeof(bool);
-				case DbType.DateTime: case DbType.Date: return typeof(DateTime);
-				case DbType.Decimal: case DbType.Currency: return typeof(decimal);
-				case DbType.Double: return typeof(double);
-				case DbType.String: case DbType.AnsiString: case DbType.StringFixedLength: case DbType.AnsiStringFixedLength: return typeof(string);
+				case DbType.DateTime: return typeof(DateTime);
+				case DbType.String: case DbType.AnsiString: return typeof(string);
 				default: return null;
 			}
 		}
