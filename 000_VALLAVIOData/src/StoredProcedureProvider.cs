@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Reflection;
-using System.Xml.Linq;
+using System.Text.RegularExpressions;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using VALLAVIO.Entities;
 
@@ -19,9 +19,9 @@ namespace VALLAVIO.Data
 
 		/// <summary>
 		/// Returns a command that calls the stored procedure <paramref name="name"/>, or, when
-		/// <paramref name="useStoredProcedure"/> is false, runs its body from <c>Procedures.xml</c> as text.
+		/// <paramref name="useStoredProcedure"/> is false, runs its body from <c>procedures.sql</c> as text.
 		/// </summary>
-		/// <exception cref="ArgumentException"><paramref name="useStoredProcedure"/> is false and Procedures.xml has no procedure of that name.</exception>
+		/// <exception cref="ArgumentException"><paramref name="useStoredProcedure"/> is false and procedures.sql has no procedure of that name.</exception>
 		public static DbCommand GetCommandWrapper(Database database, string name, bool useStoredProcedure)
 		{
 			return useStoredProcedure ? database.GetStoredProcCommand(name) : database.GetSqlStringCommand(GetBody(name));
@@ -70,19 +70,23 @@ namespace VALLAVIO.Data
 		{
 			if (_procedures == null)
 			{
-				// Procedures.xml is embedded in the provider's assembly, e.g. VALLAVIO.Data.SqlClient.
+				// procedures.sql is embedded in the provider's assembly, e.g. VALLAVIO.Data.SqlClient: one
+				// "CREATE PROCEDURE name (parameters) AS body" per batch, the batches split by GO lines.
 				Dictionary<string, string> procedures = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 				Assembly assembly = DataRepository.Provider.GetType().Assembly;
-				string resource = Array.Find(assembly.GetManifestResourceNames(), n => n.EndsWith("Procedures.xml"));
+				string resource = Array.Find(assembly.GetManifestResourceNames(), n => n.EndsWith("procedures.sql"));
 				if (resource != null)
-					using (Stream stream = assembly.GetManifestResourceStream(resource))
-						foreach (XElement procedure in XDocument.Load(stream).Root.Elements("procedure"))
-							procedures[(string)procedure.Attribute("name")] = procedure.Value;
+					using (StreamReader reader = new StreamReader(assembly.GetManifestResourceStream(resource)))
+						foreach (string batch in Regex.Split(reader.ReadToEnd(), @"^\s*GO\s*$", RegexOptions.Multiline))
+						{
+							Match procedure = Regex.Match(batch, @"CREATE PROCEDURE (\S+)[^\n]*?\bAS\b(.*)", RegexOptions.Singleline);
+							procedures[procedure.Groups[1].Value] = procedure.Groups[2].Value;
+						}
 				_procedures = procedures;
 			}
 			string body;
 			if (!_procedures.TryGetValue(name, out body))
-				throw new ArgumentException("Procedures.xml has no procedure " + name, "name");
+				throw new ArgumentException("procedures.sql has no procedure " + name, "name");
 			return body;
 		}
 	}

@@ -11,7 +11,7 @@ using VALLAVIO.Data.Bases;
 namespace VALLAVIO.Data.SqlClient
 {
 	/// <summary>
-	/// The SqlClient base of the LoaiThietKeWeb providers: the LoaiThietKeWeb table through the procedures of Procedures.xml.
+	/// The SqlClient base of the LoaiThietKeWeb providers: the LoaiThietKeWeb table through the procedures of procedures.sql.
 	///</summary>
 	public abstract class SqlLoaiThietKeWebProviderBase : LoaiThietKeWebProviderBase
 	{

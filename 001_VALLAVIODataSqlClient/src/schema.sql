@@ -1,4 +1,4 @@
--- The tables of the shipped procedures (Procedures.xml), with their keys and foreign keys.
+-- The tables of the shipped procedures (procedures.sql), with their keys and foreign keys.
 CREATE TABLE dbo.LoaiKhoaHoc (
 	Id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	TenLoaiKhoaHoc nvarchar(100) NOT NULL,

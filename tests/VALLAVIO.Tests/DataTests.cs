@@ -4,6 +4,7 @@ using System.Configuration.Provider;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using VALLAVIO.Data;
 using VALLAVIO.Data.Bases;
@@ -17,7 +18,7 @@ using Xunit;
 namespace VALLAVIO.Tests
 {
 	/// <summary>
-	/// The test database: a new SQLite file at the configured connection string, made from schema.sql once per run.
+	/// The test database: a new SQLite file at the configured connection string, made from schema.sql and procedures.sql once per run.
 	/// </summary>
 	public static class TestDatabase
 	{
@@ -35,8 +36,10 @@ namespace VALLAVIO.Tests
 					return;
 				string connectionString = DataRepository.ConnectionStrings["VALLAVIO"].ConnectionString;
 				File.Delete(connectionString.Substring(connectionString.IndexOf('=') + 1).Trim());
-				using (StreamReader schema = new StreamReader(typeof(TestDatabase).Assembly.GetManifestResourceStream("schema.sql")))
-					new SqlDatabase(connectionString).ExecuteNonQuery(CommandType.Text, schema.ReadToEnd());
+				foreach (string file in new[] { "schema.sql", "procedures.sql" })
+					using (StreamReader sql = new StreamReader(typeof(TestDatabase).Assembly.GetManifestResourceStream(file)))
+						foreach (string batch in Regex.Split(sql.ReadToEnd(), @"^\s*GO\s*$", RegexOptions.Multiline))
+							new SqlDatabase(connectionString).ExecuteNonQuery(CommandType.Text, batch);
 				created = true;
 			}
 		}
@@ -258,6 +261,32 @@ namespace VALLAVIO.Tests
 			tm.Dispose();
 			Assert.False(tm.IsOpen);
 		}
+
+		[Fact]
+		public void KhoaHocThroughStoredProcedures()
+		{
+			NameValueCollection config = new NameValueCollection();
+			config["useStoredProcedure"] = "true";
+			config["connectionStringName"] = "VALLAVIO";
+			config["providerInvariantName"] = "System.Data.SqlClient";
+			SqlNetTiersProvider sql = new SqlNetTiersProvider();
+			sql.Initialize("Sql", config);
+			KhoaHocProviderBase stored = sql.KhoaHocProvider;
+			int loai = NewLoai("Thủ tục"), count;
+			KhoaHoc a = KhoaHoc.CreateKhoaHoc(loai, "a", null, "t", null, null, null, null, null, Day, true);
+			KhoaHoc b = KhoaHoc.CreateKhoaHoc(loai, "b", null, "t", null, null, null, null, null, Day, true);
+			Assert.True(stored.Insert(null, a) && stored.Insert(null, b) && b.Id == a.Id + 1);
+			b.TomTat = "đổi";
+			Assert.True(stored.Update(null, b));
+			Assert.Equal("đổi", stored.GetById(null, b.Id, 0, 1, out count).TomTat);
+			Assert.Contains(b, stored.GetAll());
+			Assert.Equal(new[] { a, b }, stored.GetByIdLoaiKhoaHoc(null, loai, 0, 10, out count));
+			Assert.Equal(new[] { a }, stored.GetPaged(null, "IdLoaiKhoaHoc = " + loai, "Id DESC", 1, 1, out count));
+			Assert.Equal(2, count);
+			Assert.Equal(new[] { b }, stored.Find(null, "IdLoaiKhoaHoc = " + loai + " AND TenKhoaHoc = 'b'", 0, 10, out count));
+			Assert.True(stored.Delete(null, a.Id));
+			Assert.Null(stored.GetById(null, a.Id, 0, 1, out count));
+		}
 		#endregion
 
 		#region Job 4: raw commands and transactions
@@ -265,16 +294,15 @@ namespace VALLAVIO.Tests
 		public void RawCommandsWithAndWithoutTransaction()
 		{
 			int loai = NewLoai("Thô");
-			provider.ExecuteNonQuery(CommandType.Text, "CREATE PROCEDURE dbo.LoaiKhoaHoc_Rename (@Id int, @Ten nvarchar(100)) AS UPDATE dbo.LoaiKhoaHoc SET TenLoaiKhoaHoc = @Ten WHERE Id = @Id");
-			provider.ExecuteNonQuery(CommandType.Text, "CREATE PROCEDURE dbo.LoaiKhoaHoc_Name (@Id int) AS SELECT TenLoaiKhoaHoc FROM dbo.LoaiKhoaHoc WHERE Id = @Id");
+			KhoaHoc a = Insert(null, loai, "a"), b = Insert(null, loai, "b");
 			string select = "SELECT TenLoaiKhoaHoc FROM dbo.LoaiKhoaHoc WHERE Id = " + loai;
 			SqlDatabase database = new SqlDatabase(((SqlNetTiersProvider)provider).ConnectionString);
 
-			Assert.Equal(1, provider.ExecuteNonQuery("dbo.LoaiKhoaHoc_Rename", loai, "Một"));
-			Assert.Equal("Một", provider.ExecuteScalar("dbo.LoaiKhoaHoc_Name", loai));
-			using (IDataReader reader = provider.ExecuteReader("dbo.LoaiKhoaHoc_Name", loai))
-				Assert.True(reader.Read() && (string)reader[0] == "Một");
-			Assert.Equal("Một", provider.ExecuteDataSet("dbo.LoaiKhoaHoc_Name", loai).Tables[0].Rows[0][0]);
+			Assert.Equal(1, provider.ExecuteNonQuery("dbo.KhoaHoc_Delete", a.Id));
+			Assert.Equal(loai, Convert.ToInt32(provider.ExecuteScalar("dbo.LoaiKhoaHoc_GetById", loai)));
+			using (IDataReader reader = provider.ExecuteReader("dbo.LoaiKhoaHoc_GetById", loai))
+				Assert.True(reader.Read() && (string)reader["TenLoaiKhoaHoc"] == "Thô");
+			Assert.Equal("Thô", provider.ExecuteDataSet("dbo.LoaiKhoaHoc_GetById", loai).Tables[0].Rows[0]["TenLoaiKhoaHoc"]);
 			provider.ExecuteNonQuery(database.GetSqlStringCommand("UPDATE dbo.LoaiKhoaHoc SET TenLoaiKhoaHoc = N'Hai' WHERE Id = " + loai));
 			Assert.Equal("Hai", provider.ExecuteScalar(database.GetSqlStringCommand(select)));
 			using (IDataReader reader = provider.ExecuteReader(database.GetSqlStringCommand(select)))
@@ -288,11 +316,11 @@ namespace VALLAVIO.Tests
 			using (TransactionManager tm = provider.CreateTransaction())
 			{
 				tm.BeginTransaction();
-				Assert.Equal(1, provider.ExecuteNonQuery(tm, "dbo.LoaiKhoaHoc_Rename", loai, "Ba"));
-				Assert.Equal("Ba", provider.ExecuteScalar(tm, "dbo.LoaiKhoaHoc_Name", loai));
-				using (IDataReader reader = provider.ExecuteReader(tm, "dbo.LoaiKhoaHoc_Name", loai))
+				Assert.Equal(1, provider.ExecuteNonQuery(tm, "dbo.KhoaHoc_Delete", b.Id));
+				Assert.Equal(loai, Convert.ToInt32(provider.ExecuteScalar(tm, "dbo.LoaiKhoaHoc_GetById", loai)));
+				using (IDataReader reader = provider.ExecuteReader(tm, "dbo.LoaiKhoaHoc_GetById", loai))
 					Assert.True(reader.Read());
-				Assert.Single(provider.ExecuteDataSet(tm, "dbo.LoaiKhoaHoc_Name", loai).Tables[0].Rows);
+				Assert.Single(provider.ExecuteDataSet(tm, "dbo.LoaiKhoaHoc_GetById", loai).Tables[0].Rows);
 				provider.ExecuteNonQuery(tm, database.GetSqlStringCommand("UPDATE dbo.LoaiKhoaHoc SET TenLoaiKhoaHoc = N'Bốn' WHERE Id = " + loai));
 				Assert.Equal("Bốn", provider.ExecuteScalar(tm, database.GetSqlStringCommand(select)));
 				using (IDataReader reader = provider.ExecuteReader(tm, database.GetSqlStringCommand(select)))
@@ -306,6 +334,7 @@ namespace VALLAVIO.Tests
 				tm.Rollback();
 			}
 			Assert.Equal("Hai", provider.ExecuteScalar(CommandType.Text, select));
+			Assert.Equal(b, khoaHoc.Get(new KhoaHocKey(b.Id)));
 		}
 		#endregion
 	}

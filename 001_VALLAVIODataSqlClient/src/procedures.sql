@@ -1,12 +1,10 @@
-<?xml version="1.0" encoding="utf-8"?>
-<!-- The T-SQL body of each procedure a provider names; with useStoredProcedure="false" it runs as command text. -->
-<procedures>
-	<procedure name="dbo.KhoaHoc_Insert"><![CDATA[
+-- The stored procedures the providers call by name (useStoredProcedure="true"), one per batch; with "false" their bodies run as command text.
+CREATE PROCEDURE dbo.KhoaHoc_Insert (@Id int OUTPUT, @IdLoaiKhoaHoc int, @TenKhoaHoc nvarchar(100), @AnhDaiDien varchar(200), @TomTat nvarchar(500), @GioiThieu nvarchar(max), @MucTieu nvarchar(max), @KyNang nvarchar(max), @QuyTrinh nvarchar(max), @HocPhi nvarchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 INSERT INTO dbo.KhoaHoc (IdLoaiKhoaHoc, TenKhoaHoc, AnhDaiDien, TomTat, GioiThieu, MucTieu, KyNang, QuyTrinh, HocPhi, NgayCapNhat, TrangThai)
 VALUES (@IdLoaiKhoaHoc, @TenKhoaHoc, @AnhDaiDien, @TomTat, @GioiThieu, @MucTieu, @KyNang, @QuyTrinh, @HocPhi, @NgayCapNhat, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.KhoaHoc_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhoaHoc_Update (@Id int, @IdLoaiKhoaHoc int, @TenKhoaHoc nvarchar(100), @AnhDaiDien varchar(200), @TomTat nvarchar(500), @GioiThieu nvarchar(max), @MucTieu nvarchar(max), @KyNang nvarchar(max), @QuyTrinh nvarchar(max), @HocPhi nvarchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 UPDATE dbo.KhoaHoc SET IdLoaiKhoaHoc = @IdLoaiKhoaHoc,
 	TenKhoaHoc = @TenKhoaHoc,
 	AnhDaiDien = @AnhDaiDien,
@@ -19,22 +17,22 @@ UPDATE dbo.KhoaHoc SET IdLoaiKhoaHoc = @IdLoaiKhoaHoc,
 	NgayCapNhat = @NgayCapNhat,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.KhoaHoc_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhoaHoc_Delete (@Id int) AS
 DELETE FROM dbo.KhoaHoc WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.KhoaHoc_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhoaHoc_GetById (@Id int) AS
 SELECT * FROM dbo.KhoaHoc WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.KhoaHoc_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhoaHoc_Get_List AS
 SELECT * FROM dbo.KhoaHoc ORDER BY Id;
 SELECT COUNT(*) FROM dbo.KhoaHoc
-]]></procedure>
-	<procedure name="dbo.KhoaHoc_GetByIdLoaiKhoaHoc"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhoaHoc_GetByIdLoaiKhoaHoc (@IdLoaiKhoaHoc int) AS
 SELECT * FROM dbo.KhoaHoc WHERE IdLoaiKhoaHoc = @IdLoaiKhoaHoc ORDER BY Id;
 SELECT COUNT(*) FROM dbo.KhoaHoc WHERE IdLoaiKhoaHoc = @IdLoaiKhoaHoc
-]]></procedure>
-	<procedure name="dbo.KhoaHoc_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhoaHoc_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -43,8 +41,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.KhoaHoc', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.KhoaHoc_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhoaHoc_Find (@SearchUsingOR bit, @Id int, @IdLoaiKhoaHoc int, @TenKhoaHoc nvarchar(100), @AnhDaiDien varchar(200), @TomTat nvarchar(500), @GioiThieu nvarchar(max), @MucTieu nvarchar(max), @KyNang nvarchar(max), @QuyTrinh nvarchar(max), @HocPhi nvarchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 SELECT * FROM dbo.KhoaHoc WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@IdLoaiKhoaHoc IS NULL OR IdLoaiKhoaHoc = @IdLoaiKhoaHoc)
@@ -74,45 +72,45 @@ SELECT COUNT(*) FROM dbo.KhoaHoc WHERE (@SearchUsingOR = 0
 		AND (@NgayCapNhat IS NULL OR NgayCapNhat = @NgayCapNhat)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR IdLoaiKhoaHoc = @IdLoaiKhoaHoc OR TenKhoaHoc = @TenKhoaHoc OR AnhDaiDien = @AnhDaiDien OR TomTat = @TomTat OR GioiThieu = @GioiThieu OR MucTieu = @MucTieu OR KyNang = @KyNang OR QuyTrinh = @QuyTrinh OR HocPhi = @HocPhi OR NgayCapNhat = @NgayCapNhat OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.LoaiKhoaHoc_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiKhoaHoc_GetById (@Id int) AS
 SELECT * FROM dbo.LoaiKhoaHoc WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LienHeKhoaHoc_GetByIdKhoaHoc"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeKhoaHoc_GetByIdKhoaHoc (@IdKhoaHoc int) AS
 SELECT * FROM dbo.LienHeKhoaHoc WHERE IdKhoaHoc = @IdKhoaHoc ORDER BY Id;
 SELECT COUNT(*) FROM dbo.LienHeKhoaHoc WHERE IdKhoaHoc = @IdKhoaHoc
-]]></procedure>
-	<procedure name="dbo.LoaiQuangCao_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiQuangCao_GetById (@Id int) AS
 SELECT * FROM dbo.LoaiQuangCao WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.QuangCao_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_Insert (@Id int OUTPUT, @IdLoaiQuangCao int, @TenQuangCao nvarchar(50), @DienGiai nvarchar(200), @AnhDaiDien varchar(200), @TrangThai bit) AS
 INSERT INTO dbo.QuangCao (IdLoaiQuangCao, TenQuangCao, DienGiai, AnhDaiDien, TrangThai)
 VALUES (@IdLoaiQuangCao, @TenQuangCao, @DienGiai, @AnhDaiDien, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.QuangCao_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_Update (@Id int, @IdLoaiQuangCao int, @TenQuangCao nvarchar(50), @DienGiai nvarchar(200), @AnhDaiDien varchar(200), @TrangThai bit) AS
 UPDATE dbo.QuangCao SET IdLoaiQuangCao = @IdLoaiQuangCao,
 	TenQuangCao = @TenQuangCao,
 	DienGiai = @DienGiai,
 	AnhDaiDien = @AnhDaiDien,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.QuangCao_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_Delete (@Id int) AS
 DELETE FROM dbo.QuangCao WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.QuangCao_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_GetById (@Id int) AS
 SELECT * FROM dbo.QuangCao WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.QuangCao_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_Get_List AS
 SELECT * FROM dbo.QuangCao ORDER BY Id;
 SELECT COUNT(*) FROM dbo.QuangCao
-]]></procedure>
-	<procedure name="dbo.QuangCao_GetByIdLoaiQuangCao"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_GetByIdLoaiQuangCao (@IdLoaiQuangCao int) AS
 SELECT * FROM dbo.QuangCao WHERE IdLoaiQuangCao = @IdLoaiQuangCao ORDER BY Id;
 SELECT COUNT(*) FROM dbo.QuangCao WHERE IdLoaiQuangCao = @IdLoaiQuangCao
-]]></procedure>
-	<procedure name="dbo.QuangCao_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -121,8 +119,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.QuangCao', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.QuangCao_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.QuangCao_Find (@SearchUsingOR bit, @Id int, @IdLoaiQuangCao int, @TenQuangCao nvarchar(50), @DienGiai nvarchar(200), @AnhDaiDien varchar(200), @TrangThai bit) AS
 SELECT * FROM dbo.QuangCao WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@IdLoaiQuangCao IS NULL OR IdLoaiQuangCao = @IdLoaiQuangCao)
@@ -140,16 +138,16 @@ SELECT COUNT(*) FROM dbo.QuangCao WHERE (@SearchUsingOR = 0
 		AND (@AnhDaiDien IS NULL OR AnhDaiDien = @AnhDaiDien)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR IdLoaiQuangCao = @IdLoaiQuangCao OR TenQuangCao = @TenQuangCao OR DienGiai = @DienGiai OR AnhDaiDien = @AnhDaiDien OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.LoaiMauWeb_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiMauWeb_GetById (@Id int) AS
 SELECT * FROM dbo.LoaiMauWeb WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.MauWeb_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_Insert (@Id int OUTPUT, @IdLoaiMauWeb int, @TieuDe nvarchar(100), @TomTat nvarchar(500), @AnhDaiDien varchar(200), @DiemSo int, @NgayCapNhat datetime, @TrangThai bit) AS
 INSERT INTO dbo.MauWeb (IdLoaiMauWeb, TieuDe, TomTat, AnhDaiDien, DiemSo, NgayCapNhat, TrangThai)
 VALUES (@IdLoaiMauWeb, @TieuDe, @TomTat, @AnhDaiDien, @DiemSo, @NgayCapNhat, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.MauWeb_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_Update (@Id int, @IdLoaiMauWeb int, @TieuDe nvarchar(100), @TomTat nvarchar(500), @AnhDaiDien varchar(200), @DiemSo int, @NgayCapNhat datetime, @TrangThai bit) AS
 UPDATE dbo.MauWeb SET IdLoaiMauWeb = @IdLoaiMauWeb,
 	TieuDe = @TieuDe,
 	TomTat = @TomTat,
@@ -158,22 +156,22 @@ UPDATE dbo.MauWeb SET IdLoaiMauWeb = @IdLoaiMauWeb,
 	NgayCapNhat = @NgayCapNhat,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.MauWeb_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_Delete (@Id int) AS
 DELETE FROM dbo.MauWeb WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.MauWeb_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_GetById (@Id int) AS
 SELECT * FROM dbo.MauWeb WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.MauWeb_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_Get_List AS
 SELECT * FROM dbo.MauWeb ORDER BY Id;
 SELECT COUNT(*) FROM dbo.MauWeb
-]]></procedure>
-	<procedure name="dbo.MauWeb_GetByIdLoaiMauWeb"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_GetByIdLoaiMauWeb (@IdLoaiMauWeb int) AS
 SELECT * FROM dbo.MauWeb WHERE IdLoaiMauWeb = @IdLoaiMauWeb ORDER BY Id;
 SELECT COUNT(*) FROM dbo.MauWeb WHERE IdLoaiMauWeb = @IdLoaiMauWeb
-]]></procedure>
-	<procedure name="dbo.MauWeb_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -182,8 +180,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.MauWeb', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.MauWeb_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.MauWeb_Find (@SearchUsingOR bit, @Id int, @IdLoaiMauWeb int, @TieuDe nvarchar(100), @TomTat nvarchar(500), @AnhDaiDien varchar(200), @DiemSo int, @NgayCapNhat datetime, @TrangThai bit) AS
 SELECT * FROM dbo.MauWeb WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@IdLoaiMauWeb IS NULL OR IdLoaiMauWeb = @IdLoaiMauWeb)
@@ -205,29 +203,29 @@ SELECT COUNT(*) FROM dbo.MauWeb WHERE (@SearchUsingOR = 0
 		AND (@NgayCapNhat IS NULL OR NgayCapNhat = @NgayCapNhat)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR IdLoaiMauWeb = @IdLoaiMauWeb OR TieuDe = @TieuDe OR TomTat = @TomTat OR AnhDaiDien = @AnhDaiDien OR DiemSo = @DiemSo OR NgayCapNhat = @NgayCapNhat OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.LoaiThietKeWeb_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiThietKeWeb_Insert (@Id int OUTPUT, @TenLoaiThietKeWeb nvarchar(100), @NoiDung nvarchar(max), @TrangThai bit) AS
 INSERT INTO dbo.LoaiThietKeWeb (TenLoaiThietKeWeb, NoiDung, TrangThai)
 VALUES (@TenLoaiThietKeWeb, @NoiDung, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.LoaiThietKeWeb_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiThietKeWeb_Update (@Id int, @TenLoaiThietKeWeb nvarchar(100), @NoiDung nvarchar(max), @TrangThai bit) AS
 UPDATE dbo.LoaiThietKeWeb SET TenLoaiThietKeWeb = @TenLoaiThietKeWeb,
 	NoiDung = @NoiDung,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LoaiThietKeWeb_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiThietKeWeb_Delete (@Id int) AS
 DELETE FROM dbo.LoaiThietKeWeb WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LoaiThietKeWeb_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiThietKeWeb_GetById (@Id int) AS
 SELECT * FROM dbo.LoaiThietKeWeb WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LoaiThietKeWeb_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiThietKeWeb_Get_List AS
 SELECT * FROM dbo.LoaiThietKeWeb ORDER BY Id;
 SELECT COUNT(*) FROM dbo.LoaiThietKeWeb
-]]></procedure>
-	<procedure name="dbo.LoaiThietKeWeb_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiThietKeWeb_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -236,8 +234,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.LoaiThietKeWeb', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.LoaiThietKeWeb_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiThietKeWeb_Find (@SearchUsingOR bit, @Id int, @TenLoaiThietKeWeb nvarchar(100), @NoiDung nvarchar(max), @TrangThai bit) AS
 SELECT * FROM dbo.LoaiThietKeWeb WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@TenLoaiThietKeWeb IS NULL OR TenLoaiThietKeWeb = @TenLoaiThietKeWeb)
@@ -251,25 +249,25 @@ SELECT COUNT(*) FROM dbo.LoaiThietKeWeb WHERE (@SearchUsingOR = 0
 		AND (@NoiDung IS NULL OR NoiDung = @NoiDung)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR TenLoaiThietKeWeb = @TenLoaiThietKeWeb OR NoiDung = @NoiDung OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.HoTro_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.HoTro_Insert (@Id int OUTPUT) AS
 INSERT INTO dbo.HoTro DEFAULT VALUES;
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.HoTro_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.HoTro_Update (@Id int) AS
 SELECT COUNT(*) FROM dbo.HoTro WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.HoTro_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.HoTro_Delete (@Id int) AS
 DELETE FROM dbo.HoTro WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.HoTro_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.HoTro_GetById (@Id int) AS
 SELECT * FROM dbo.HoTro WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.HoTro_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.HoTro_Get_List AS
 SELECT * FROM dbo.HoTro ORDER BY Id;
 SELECT COUNT(*) FROM dbo.HoTro
-]]></procedure>
-	<procedure name="dbo.HoTro_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.HoTro_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -278,8 +276,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.HoTro', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.HoTro_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.HoTro_Find (@SearchUsingOR bit, @Id int) AS
 SELECT * FROM dbo.HoTro WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id))
 	OR (@SearchUsingOR = 1 AND (Id = @Id))
@@ -287,25 +285,25 @@ ORDER BY Id;
 SELECT COUNT(*) FROM dbo.HoTro WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id))
 	OR (@SearchUsingOR = 1 AND (Id = @Id))
-]]></procedure>
-	<procedure name="dbo.KhachHangDeCu_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhachHangDeCu_Insert (@Id int OUTPUT) AS
 INSERT INTO dbo.KhachHangDeCu DEFAULT VALUES;
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.KhachHangDeCu_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhachHangDeCu_Update (@Id int) AS
 SELECT COUNT(*) FROM dbo.KhachHangDeCu WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.KhachHangDeCu_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhachHangDeCu_Delete (@Id int) AS
 DELETE FROM dbo.KhachHangDeCu WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.KhachHangDeCu_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhachHangDeCu_GetById (@Id int) AS
 SELECT * FROM dbo.KhachHangDeCu WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.KhachHangDeCu_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhachHangDeCu_Get_List AS
 SELECT * FROM dbo.KhachHangDeCu ORDER BY Id;
 SELECT COUNT(*) FROM dbo.KhachHangDeCu
-]]></procedure>
-	<procedure name="dbo.KhachHangDeCu_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhachHangDeCu_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -314,8 +312,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.KhachHangDeCu', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.KhachHangDeCu_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.KhachHangDeCu_Find (@SearchUsingOR bit, @Id int) AS
 SELECT * FROM dbo.KhachHangDeCu WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id))
 	OR (@SearchUsingOR = 1 AND (Id = @Id))
@@ -323,13 +321,13 @@ ORDER BY Id;
 SELECT COUNT(*) FROM dbo.KhachHangDeCu WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id))
 	OR (@SearchUsingOR = 1 AND (Id = @Id))
-]]></procedure>
-	<procedure name="dbo.GiangVien_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.GiangVien_Insert (@Id int OUTPUT, @NhomKyNang varchar(max), @TenGiangVien nvarchar(max), @TomTat nvarchar(max), @AnhDaiDien varchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 INSERT INTO dbo.GiangVien (NhomKyNang, TenGiangVien, TomTat, AnhDaiDien, NgayCapNhat, TrangThai)
 VALUES (@NhomKyNang, @TenGiangVien, @TomTat, @AnhDaiDien, @NgayCapNhat, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.GiangVien_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.GiangVien_Update (@Id int, @NhomKyNang varchar(max), @TenGiangVien nvarchar(max), @TomTat nvarchar(max), @AnhDaiDien varchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 UPDATE dbo.GiangVien SET NhomKyNang = @NhomKyNang,
 	TenGiangVien = @TenGiangVien,
 	TomTat = @TomTat,
@@ -337,18 +335,18 @@ UPDATE dbo.GiangVien SET NhomKyNang = @NhomKyNang,
 	NgayCapNhat = @NgayCapNhat,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.GiangVien_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.GiangVien_Delete (@Id int) AS
 DELETE FROM dbo.GiangVien WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.GiangVien_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.GiangVien_GetById (@Id int) AS
 SELECT * FROM dbo.GiangVien WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.GiangVien_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.GiangVien_Get_List AS
 SELECT * FROM dbo.GiangVien ORDER BY Id;
 SELECT COUNT(*) FROM dbo.GiangVien
-]]></procedure>
-	<procedure name="dbo.GiangVien_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.GiangVien_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -357,8 +355,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.GiangVien', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.GiangVien_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.GiangVien_Find (@SearchUsingOR bit, @Id int, @NhomKyNang varchar(max), @TenGiangVien nvarchar(max), @TomTat nvarchar(max), @AnhDaiDien varchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 SELECT * FROM dbo.GiangVien WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@NhomKyNang IS NULL OR NhomKyNang = @NhomKyNang)
@@ -378,13 +376,13 @@ SELECT COUNT(*) FROM dbo.GiangVien WHERE (@SearchUsingOR = 0
 		AND (@NgayCapNhat IS NULL OR NgayCapNhat = @NgayCapNhat)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR NhomKyNang = @NhomKyNang OR TenGiangVien = @TenGiangVien OR TomTat = @TomTat OR AnhDaiDien = @AnhDaiDien OR NgayCapNhat = @NgayCapNhat OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.BaoGia_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_Insert (@Id int OUTPUT, @IdLoaiBaoGia int, @TenBaoGia nvarchar(max), @DuongDan varchar(max), @IdLoaiTepTin int, @NgayCapNhat datetime, @TrangThai bit) AS
 INSERT INTO dbo.BaoGia (IdLoaiBaoGia, TenBaoGia, DuongDan, IdLoaiTepTin, NgayCapNhat, TrangThai)
 VALUES (@IdLoaiBaoGia, @TenBaoGia, @DuongDan, @IdLoaiTepTin, @NgayCapNhat, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.BaoGia_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_Update (@Id int, @IdLoaiBaoGia int, @TenBaoGia nvarchar(max), @DuongDan varchar(max), @IdLoaiTepTin int, @NgayCapNhat datetime, @TrangThai bit) AS
 UPDATE dbo.BaoGia SET IdLoaiBaoGia = @IdLoaiBaoGia,
 	TenBaoGia = @TenBaoGia,
 	DuongDan = @DuongDan,
@@ -392,26 +390,26 @@ UPDATE dbo.BaoGia SET IdLoaiBaoGia = @IdLoaiBaoGia,
 	NgayCapNhat = @NgayCapNhat,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.BaoGia_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_Delete (@Id int) AS
 DELETE FROM dbo.BaoGia WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.BaoGia_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_GetById (@Id int) AS
 SELECT * FROM dbo.BaoGia WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.BaoGia_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_Get_List AS
 SELECT * FROM dbo.BaoGia ORDER BY Id;
 SELECT COUNT(*) FROM dbo.BaoGia
-]]></procedure>
-	<procedure name="dbo.BaoGia_GetByIdLoaiBaoGia"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_GetByIdLoaiBaoGia (@IdLoaiBaoGia int) AS
 SELECT * FROM dbo.BaoGia WHERE IdLoaiBaoGia = @IdLoaiBaoGia ORDER BY Id;
 SELECT COUNT(*) FROM dbo.BaoGia WHERE IdLoaiBaoGia = @IdLoaiBaoGia
-]]></procedure>
-	<procedure name="dbo.BaoGia_GetByIdLoaiTepTin"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_GetByIdLoaiTepTin (@IdLoaiTepTin int) AS
 SELECT * FROM dbo.BaoGia WHERE IdLoaiTepTin = @IdLoaiTepTin ORDER BY Id;
 SELECT COUNT(*) FROM dbo.BaoGia WHERE IdLoaiTepTin = @IdLoaiTepTin
-]]></procedure>
-	<procedure name="dbo.BaoGia_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -420,8 +418,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.BaoGia', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.BaoGia_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.BaoGia_Find (@SearchUsingOR bit, @Id int, @IdLoaiBaoGia int, @TenBaoGia nvarchar(max), @DuongDan varchar(max), @IdLoaiTepTin int, @NgayCapNhat datetime, @TrangThai bit) AS
 SELECT * FROM dbo.BaoGia WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@IdLoaiBaoGia IS NULL OR IdLoaiBaoGia = @IdLoaiBaoGia)
@@ -441,13 +439,13 @@ SELECT COUNT(*) FROM dbo.BaoGia WHERE (@SearchUsingOR = 0
 		AND (@NgayCapNhat IS NULL OR NgayCapNhat = @NgayCapNhat)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR IdLoaiBaoGia = @IdLoaiBaoGia OR TenBaoGia = @TenBaoGia OR DuongDan = @DuongDan OR IdLoaiTepTin = @IdLoaiTepTin OR NgayCapNhat = @NgayCapNhat OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_Insert (@Id int OUTPUT, @HoTen nvarchar(max), @DienThoai varchar(max), @ThuDienTu varchar(max), @IdLoaiThietKeWeb int, @NoiDung nvarchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 INSERT INTO dbo.LienHeThietKeWeb (HoTen, DienThoai, ThuDienTu, IdLoaiThietKeWeb, NoiDung, NgayCapNhat, TrangThai)
 VALUES (@HoTen, @DienThoai, @ThuDienTu, @IdLoaiThietKeWeb, @NoiDung, @NgayCapNhat, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_Update (@Id int, @HoTen nvarchar(max), @DienThoai varchar(max), @ThuDienTu varchar(max), @IdLoaiThietKeWeb int, @NoiDung nvarchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 UPDATE dbo.LienHeThietKeWeb SET HoTen = @HoTen,
 	DienThoai = @DienThoai,
 	ThuDienTu = @ThuDienTu,
@@ -456,22 +454,22 @@ UPDATE dbo.LienHeThietKeWeb SET HoTen = @HoTen,
 	NgayCapNhat = @NgayCapNhat,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_Delete (@Id int) AS
 DELETE FROM dbo.LienHeThietKeWeb WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_GetById (@Id int) AS
 SELECT * FROM dbo.LienHeThietKeWeb WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_Get_List AS
 SELECT * FROM dbo.LienHeThietKeWeb ORDER BY Id;
 SELECT COUNT(*) FROM dbo.LienHeThietKeWeb
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_GetByIdLoaiThietKeWeb"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_GetByIdLoaiThietKeWeb (@IdLoaiThietKeWeb int) AS
 SELECT * FROM dbo.LienHeThietKeWeb WHERE IdLoaiThietKeWeb = @IdLoaiThietKeWeb ORDER BY Id;
 SELECT COUNT(*) FROM dbo.LienHeThietKeWeb WHERE IdLoaiThietKeWeb = @IdLoaiThietKeWeb
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -480,8 +478,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.LienHeThietKeWeb', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.LienHeThietKeWeb_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LienHeThietKeWeb_Find (@SearchUsingOR bit, @Id int, @HoTen nvarchar(max), @DienThoai varchar(max), @ThuDienTu varchar(max), @IdLoaiThietKeWeb int, @NoiDung nvarchar(max), @NgayCapNhat datetime, @TrangThai bit) AS
 SELECT * FROM dbo.LienHeThietKeWeb WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@HoTen IS NULL OR HoTen = @HoTen)
@@ -503,31 +501,31 @@ SELECT COUNT(*) FROM dbo.LienHeThietKeWeb WHERE (@SearchUsingOR = 0
 		AND (@NgayCapNhat IS NULL OR NgayCapNhat = @NgayCapNhat)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR HoTen = @HoTen OR DienThoai = @DienThoai OR ThuDienTu = @ThuDienTu OR IdLoaiThietKeWeb = @IdLoaiThietKeWeb OR NoiDung = @NoiDung OR NgayCapNhat = @NgayCapNhat OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.LoaiDichVu_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiDichVu_Insert (@Id int OUTPUT, @TenLoaiDichVu nvarchar(50), @TomTat nvarchar(500), @NoiDung nvarchar(max), @AnhDaiDien varchar(200), @TrangThai bit) AS
 INSERT INTO dbo.LoaiDichVu (TenLoaiDichVu, TomTat, NoiDung, AnhDaiDien, TrangThai)
 VALUES (@TenLoaiDichVu, @TomTat, @NoiDung, @AnhDaiDien, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.LoaiDichVu_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiDichVu_Update (@Id int, @TenLoaiDichVu nvarchar(50), @TomTat nvarchar(500), @NoiDung nvarchar(max), @AnhDaiDien varchar(200), @TrangThai bit) AS
 UPDATE dbo.LoaiDichVu SET TenLoaiDichVu = @TenLoaiDichVu,
 	TomTat = @TomTat,
 	NoiDung = @NoiDung,
 	AnhDaiDien = @AnhDaiDien,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LoaiDichVu_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiDichVu_Delete (@Id int) AS
 DELETE FROM dbo.LoaiDichVu WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LoaiDichVu_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiDichVu_GetById (@Id int) AS
 SELECT * FROM dbo.LoaiDichVu WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.LoaiDichVu_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiDichVu_Get_List AS
 SELECT * FROM dbo.LoaiDichVu ORDER BY Id;
 SELECT COUNT(*) FROM dbo.LoaiDichVu
-]]></procedure>
-	<procedure name="dbo.LoaiDichVu_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiDichVu_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -536,8 +534,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.LoaiDichVu', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.LoaiDichVu_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiDichVu_Find (@SearchUsingOR bit, @Id int, @TenLoaiDichVu nvarchar(50), @TomTat nvarchar(500), @NoiDung nvarchar(max), @AnhDaiDien varchar(200), @TrangThai bit) AS
 SELECT * FROM dbo.LoaiDichVu WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@TenLoaiDichVu IS NULL OR TenLoaiDichVu = @TenLoaiDichVu)
@@ -555,16 +553,16 @@ SELECT COUNT(*) FROM dbo.LoaiDichVu WHERE (@SearchUsingOR = 0
 		AND (@AnhDaiDien IS NULL OR AnhDaiDien = @AnhDaiDien)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR TenLoaiDichVu = @TenLoaiDichVu OR TomTat = @TomTat OR NoiDung = @NoiDung OR AnhDaiDien = @AnhDaiDien OR TrangThai = @TrangThai))
-]]></procedure>
-	<procedure name="dbo.LoaiVideo_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.LoaiVideo_GetById (@Id int) AS
 SELECT * FROM dbo.tbLoaiVideos WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.Video_Insert"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_Insert (@Id int OUTPUT, @IdLoaiVideo int, @TieuDe nvarchar(100), @TomTat nvarchar(500), @MaCode varchar(50), @NgayCapNhat datetime, @TrangThai bit) AS
 INSERT INTO dbo.tbVideos (IdLoaiVideo, TieuDe, TomTat, MaCode, NgayCapNhat, TrangThai)
 VALUES (@IdLoaiVideo, @TieuDe, @TomTat, @MaCode, @NgayCapNhat, @TrangThai);
 SET @Id = SCOPE_IDENTITY()
-]]></procedure>
-	<procedure name="dbo.Video_Update"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_Update (@Id int, @IdLoaiVideo int, @TieuDe nvarchar(100), @TomTat nvarchar(500), @MaCode varchar(50), @NgayCapNhat datetime, @TrangThai bit) AS
 UPDATE dbo.tbVideos SET IdLoaiVideo = @IdLoaiVideo,
 	TieuDe = @TieuDe,
 	TomTat = @TomTat,
@@ -572,22 +570,22 @@ UPDATE dbo.tbVideos SET IdLoaiVideo = @IdLoaiVideo,
 	NgayCapNhat = @NgayCapNhat,
 	TrangThai = @TrangThai
 WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.Video_Delete"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_Delete (@Id int) AS
 DELETE FROM dbo.tbVideos WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.Video_GetById"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_GetById (@Id int) AS
 SELECT * FROM dbo.tbVideos WHERE Id = @Id
-]]></procedure>
-	<procedure name="dbo.Video_Get_List"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_Get_List AS
 SELECT * FROM dbo.tbVideos ORDER BY Id;
 SELECT COUNT(*) FROM dbo.tbVideos
-]]></procedure>
-	<procedure name="dbo.Video_GetByIdLoaiVideo"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_GetByIdLoaiVideo (@IdLoaiVideo int) AS
 SELECT * FROM dbo.tbVideos WHERE IdLoaiVideo = @IdLoaiVideo ORDER BY Id;
 SELECT COUNT(*) FROM dbo.tbVideos WHERE IdLoaiVideo = @IdLoaiVideo
-]]></procedure>
-	<procedure name="dbo.Video_GetPaged"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_GetPaged (@WhereClause nvarchar(max), @OrderBy nvarchar(max), @PageIndex int, @PageSize int) AS
 DECLARE @Where nvarchar(max);
 SET @Where = CASE WHEN LEN(@WhereClause) > 0 THEN CONCAT(N' WHERE ', @WhereClause) ELSE N'' END;
 DECLARE @SQL nvarchar(max);
@@ -596,8 +594,8 @@ SET @SQL = CONCAT(N'SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ', COAL
 EXEC sp_executesql @SQL, N'@PageIndex int, @PageSize int', @PageIndex = @PageIndex, @PageSize = @PageSize;
 SET @SQL = CONCAT(N'SELECT COUNT(*) FROM dbo.tbVideos', @Where);
 EXEC sp_executesql @SQL
-]]></procedure>
-	<procedure name="dbo.Video_Find"><![CDATA[
+GO
+CREATE PROCEDURE dbo.Video_Find (@SearchUsingOR bit, @Id int, @IdLoaiVideo int, @TieuDe nvarchar(100), @TomTat nvarchar(500), @MaCode varchar(50), @NgayCapNhat datetime, @TrangThai bit) AS
 SELECT * FROM dbo.tbVideos WHERE (@SearchUsingOR = 0
 		AND (@Id IS NULL OR Id = @Id)
 		AND (@IdLoaiVideo IS NULL OR IdLoaiVideo = @IdLoaiVideo)
@@ -617,5 +615,3 @@ SELECT COUNT(*) FROM dbo.tbVideos WHERE (@SearchUsingOR = 0
 		AND (@NgayCapNhat IS NULL OR NgayCapNhat = @NgayCapNhat)
 		AND (@TrangThai IS NULL OR TrangThai = @TrangThai))
 	OR (@SearchUsingOR = 1 AND (Id = @Id OR IdLoaiVideo = @IdLoaiVideo OR TieuDe = @TieuDe OR TomTat = @TomTat OR MaCode = @MaCode OR NgayCapNhat = @NgayCapNhat OR TrangThai = @TrangThai))
-]]></procedure>
-</procedures>
