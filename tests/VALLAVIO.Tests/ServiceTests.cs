@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Security;
@@ -150,8 +151,18 @@ namespace VALLAVIO.Tests
 		public void ErrorsGoThroughTheExceptionPolicy()
 		{
 			int count;
-			Assert.Throws<ArgumentException>(() => service.Find("Nope = 1"));
-			Assert.False(ConnectionScope.Current.TransactionManager.IsOpen);
+			Video undone = New(NewLoai("Lỗi"), "undone");
+			using (ConnectionScope.CreateTransaction())
+			{
+				Assert.True(service.Insert(undone));
+				Assert.ThrowsAny<DbException>(() => service.Insert(New(undone.IdLoaiVideo + 1000, "orphan")));
+				Assert.False(ConnectionScope.Current.TransactionManager.IsOpen);
+			}
+			Assert.Null(service.GetById(undone.Id));
+			Assert.Empty(service.GetByIdLoaiVideo(undone.IdLoaiVideo + 1000));
+			QuangCao ad = NewAd("Lỗi");
+			ad.TenQuangCao = new string('x', 51);
+			Assert.ThrowsAny<DbException>(() => quangCao.Insert(ad));
 			Assert.Throws<ArgumentException>(() => quangCao.Find("Nope = 1", 0, 10, out count));
 			Assert.False(ConnectionScope.Current.TransactionManager.IsOpen);
 

@@ -139,6 +139,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			}
 		}
 
+		private static DbTransaction Required(DbTransaction transaction)
+		{
+			if (transaction == null) throw new ArgumentNullException("transaction");
+			return transaction;
+		}
+
 		private int Execute(DbCommand command, DbTransaction transaction, DataSet results)
 		{
 			return Open(transaction, connection => Run(command, connection, results));
@@ -179,47 +185,48 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 		#region ExecuteNonQuery
 
 		// Each Execute method runs a command, a stored procedure by name with its parameter values in
-		// order, or command text; with a transaction it runs on the transaction's connection.
+		// order, or command text; with a transaction (which must not be null) it runs on the
+		// transaction's connection.
 
 		public int ExecuteNonQuery(DbCommand command) { return NonQuery(command, null); }
-		public int ExecuteNonQuery(DbCommand command, DbTransaction transaction) { return NonQuery(command, transaction); }
+		public int ExecuteNonQuery(DbCommand command, DbTransaction transaction) { return NonQuery(command, Required(transaction)); }
 		public int ExecuteNonQuery(string storedProcedureName, params object[] parameterValues) { return NonQuery(GetStoredProcCommand(null, storedProcedureName, parameterValues), null); }
-		public int ExecuteNonQuery(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return NonQuery(GetStoredProcCommand(transaction, storedProcedureName, parameterValues), transaction); }
+		public int ExecuteNonQuery(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return NonQuery(GetStoredProcCommand(Required(transaction), storedProcedureName, parameterValues), transaction); }
 		public int ExecuteNonQuery(CommandType commandType, string commandText) { return NonQuery(GetCommand(commandType, commandText), null); }
-		public int ExecuteNonQuery(DbTransaction transaction, CommandType commandType, string commandText) { return NonQuery(GetCommand(commandType, commandText), transaction); }
+		public int ExecuteNonQuery(DbTransaction transaction, CommandType commandType, string commandText) { return NonQuery(GetCommand(commandType, commandText), Required(transaction)); }
 
 		#endregion
 
 		#region ExecuteReader
 
 		public IDataReader ExecuteReader(DbCommand command) { return Reader(command, null); }
-		public IDataReader ExecuteReader(DbCommand command, DbTransaction transaction) { return Reader(command, transaction); }
+		public IDataReader ExecuteReader(DbCommand command, DbTransaction transaction) { return Reader(command, Required(transaction)); }
 		public IDataReader ExecuteReader(string storedProcedureName, params object[] parameterValues) { return Reader(GetStoredProcCommand(null, storedProcedureName, parameterValues), null); }
-		public IDataReader ExecuteReader(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return Reader(GetStoredProcCommand(transaction, storedProcedureName, parameterValues), transaction); }
+		public IDataReader ExecuteReader(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return Reader(GetStoredProcCommand(Required(transaction), storedProcedureName, parameterValues), transaction); }
 		public IDataReader ExecuteReader(CommandType commandType, string commandText) { return Reader(GetCommand(commandType, commandText), null); }
-		public IDataReader ExecuteReader(DbTransaction transaction, CommandType commandType, string commandText) { return Reader(GetCommand(commandType, commandText), transaction); }
+		public IDataReader ExecuteReader(DbTransaction transaction, CommandType commandType, string commandText) { return Reader(GetCommand(commandType, commandText), Required(transaction)); }
 
 		#endregion
 
 		#region ExecuteDataSet
 
 		public DataSet ExecuteDataSet(DbCommand command) { return Results(command, null); }
-		public DataSet ExecuteDataSet(DbCommand command, DbTransaction transaction) { return Results(command, transaction); }
+		public DataSet ExecuteDataSet(DbCommand command, DbTransaction transaction) { return Results(command, Required(transaction)); }
 		public DataSet ExecuteDataSet(string storedProcedureName, params object[] parameterValues) { return Results(GetStoredProcCommand(null, storedProcedureName, parameterValues), null); }
-		public DataSet ExecuteDataSet(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return Results(GetStoredProcCommand(transaction, storedProcedureName, parameterValues), transaction); }
+		public DataSet ExecuteDataSet(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return Results(GetStoredProcCommand(Required(transaction), storedProcedureName, parameterValues), transaction); }
 		public DataSet ExecuteDataSet(CommandType commandType, string commandText) { return Results(GetCommand(commandType, commandText), null); }
-		public DataSet ExecuteDataSet(DbTransaction transaction, CommandType commandType, string commandText) { return Results(GetCommand(commandType, commandText), transaction); }
+		public DataSet ExecuteDataSet(DbTransaction transaction, CommandType commandType, string commandText) { return Results(GetCommand(commandType, commandText), Required(transaction)); }
 
 		#endregion
 
 		#region ExecuteScalar
 
 		public object ExecuteScalar(DbCommand command) { return Scalar(command, null); }
-		public object ExecuteScalar(DbCommand command, DbTransaction transaction) { return Scalar(command, transaction); }
+		public object ExecuteScalar(DbCommand command, DbTransaction transaction) { return Scalar(command, Required(transaction)); }
 		public object ExecuteScalar(string storedProcedureName, params object[] parameterValues) { return Scalar(GetStoredProcCommand(null, storedProcedureName, parameterValues), null); }
-		public object ExecuteScalar(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return Scalar(GetStoredProcCommand(transaction, storedProcedureName, parameterValues), transaction); }
+		public object ExecuteScalar(DbTransaction transaction, string storedProcedureName, params object[] parameterValues) { return Scalar(GetStoredProcCommand(Required(transaction), storedProcedureName, parameterValues), transaction); }
 		public object ExecuteScalar(CommandType commandType, string commandText) { return Scalar(GetCommand(commandType, commandText), null); }
-		public object ExecuteScalar(DbTransaction transaction, CommandType commandType, string commandText) { return Scalar(GetCommand(commandType, commandText), transaction); }
+		public object ExecuteScalar(DbTransaction transaction, CommandType commandType, string commandText) { return Scalar(GetCommand(commandType, commandText), Required(transaction)); }
 
 		#endregion
 

@@ -33,11 +33,22 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 		/// A new SQLite connection. Its transactions are Serializable (the default) or ReadCommitted;
 		/// a command waits up to its CommandTimeout for a lock that another connection holds. The file
 		/// is in WAL mode, so a (deferred, ReadCommitted) transaction that has only read does not block a
-		/// writer, as on SQL Server.
+		/// writer, as on SQL Server. Foreign keys are checked from the moment it opens.
 		/// </summary>
 		public override DbConnection CreateConnection()
 		{
-			return new SqliteConnection(ConnectionString + ";Journal Mode=Wal");
+			SqliteConnection connection = new SqliteConnection(ConnectionString + ";Journal Mode=Wal");
+			// Mono.Data.Sqlite takes no Foreign Keys keyword and raises StateChange before it counts
+			// an open; its commands refuse a connection never counted, so it opens and closes once.
+			connection.Open();
+			connection.Close();
+			connection.StateChange += (sender, e) =>
+			{
+				if (e.CurrentState == ConnectionState.Open)
+					using (SqliteCommand command = new SqliteCommand("PRAGMA foreign_keys = ON", connection))
+						command.ExecuteNonQuery();
+			};
+			return connection;
 		}
 
 		protected override int Run(DbCommand command, DbConnection connection, DataSet results)

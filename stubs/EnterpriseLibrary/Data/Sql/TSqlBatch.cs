@@ -29,7 +29,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 		private static readonly Regex CreateTable = new Regex(@"^CREATE\s+TABLE\b", Options);
 		private static readonly Regex Identity = new Regex(@"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY)?", Options);
 		private const string ProcedureTable = "CREATE TABLE IF NOT EXISTS __Procedures (Name text COLLATE NOCASE PRIMARY KEY, Definition text NOT NULL)";
-		private static readonly Regex TextType = new Regex(@"\b(n?varchar)\b(\s*\(\s*(\d+|max)\s*\))?", Options);
+		private static readonly Regex TextType = new Regex(@"(\w+)\s+(n?varchar)\b(\s*\(\s*(\d+|max)\s*\))?", Options);
 
 		private readonly SqliteConnection connection;
 		private readonly int timeout;
@@ -357,10 +357,15 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 			return "integer" + match.Groups[1].Value + (match.Groups[2].Success ? match.Groups[2].Value + " AUTOINCREMENT" : "");
 		}
 
+		/// <summary>
+		/// "Name nvarchar(n)" keeps its type, compares without case and refuses a longer value.
+		/// </summary>
 		private static string TextColumn(Match match)
 		{
-			string size = match.Groups[3].Value.Equals("max", StringComparison.OrdinalIgnoreCase) ? "" : match.Groups[2].Value;
-			return match.Groups[1].Value + size + " COLLATE NOCASE";
+			string name = match.Groups[1].Value, length = match.Groups[4].Value;
+			if (!match.Groups[4].Success || length.Equals("max", StringComparison.OrdinalIgnoreCase))
+				return name + " " + match.Groups[2].Value + " COLLATE NOCASE";
+			return name + " " + match.Groups[2].Value + match.Groups[3].Value + " COLLATE NOCASE CHECK (length(" + name + ") <= " + length + ")";
 		}
 
 		private static int AddRows(int rows, int more)
