@@ -107,6 +107,7 @@ namespace VALLAVIO.Tests
 			int[] ids = new[] { "b", "c", "a" }.Select(t => NewVideo(source, loai, t)).ToArray();
 			Assert.Equal(2, Select<Video>(source, out total, 0, 2).Count);
 			Assert.True(total >= 3);
+			Assert.Throws<NotSupportedException>(() => Select<Video>(source, out total, 0, 2, "TieuDe"));
 			source.SelectMethod = VideoSelectMethod.GetByIdLoaiVideo;
 			source.SelectParameters.Add("IdLoaiVideo", loai.ToString());
 			Assert.Equal(new[] { ids[1], ids[2] }, Select<Video>(source, out total, 1, 2).Select(v => v.Id));
@@ -182,9 +183,12 @@ namespace VALLAVIO.Tests
 			Assert.Equal(id, video.Id);
 			Assert.Equal("Lọc", video.IdLoaiVideoSource.TenLoaiVideo);
 
-			source = new VideoDataSource { SelectMethod = VideoSelectMethod.Find, OrderBy = "Id DESC" };
+			source = new VideoDataSource { SelectMethod = VideoSelectMethod.Find, OrderBy = "Id DESC", EnableCaching = true };
 			source.FilterParameters = new VideoExpressionBuilder().Parse("IdLoaiVideo = " + loai + "; TrangThai=True");
 			Assert.Equal("Lọc hai", Select<Video>(source, out total).First().TieuDe);
+			Assert.Equal("Lọc một", Select<Video>(source, out total, 0, 0, "TieuDe DESC").First().TieuDe);
+			source.FilterParameters = new VideoExpressionBuilder().Parse("IdLoaiVideo = " + loai + "; TieuDe = Lọc hai");
+			Assert.NotEqual(id, Select<Video>(source, out total).Single().Id);
 			source = new VideoDataSource { SelectMethod = VideoSelectMethod.Find };
 			source.SelectParameters.Add(new VideoFilter { Column = VideoColumn.MaCode });
 			Assert.True(Select<Video>(source, out total).Count >= 2);

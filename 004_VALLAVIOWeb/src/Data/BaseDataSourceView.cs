@@ -144,13 +144,18 @@ namespace VALLAVIO.Web.Data
 		}
 
 		/// <summary>
-		/// Gets whether the view pages, counts and sorts.
+		/// Gets whether the view pages and counts.
 		/// </summary>
 		public override bool CanPage { get { return true; } }
 		/// <summary>Gets true.</summary>
 		public override bool CanRetrieveTotalRowCount { get { return true; } }
-		/// <summary>Gets true.</summary>
-		public override bool CanSort { get { return true; } }
+		/// <summary>
+		/// Gets whether the select method passes the sort on: GetPaged, or Find by filters.
+		/// </summary>
+		public override bool CanSort
+		{
+			get { return _owner.SelectMethodName == "GetPaged" || (_owner.SelectMethodName == "Find" && FilterParameters != null); }
+		}
 		#endregion
 
 		#region Methods
@@ -201,22 +206,28 @@ namespace VALLAVIO.Web.Data
 		}
 
 		/// <summary>
-		/// Gets the where clause, the order and the select parameters' values, so that the cache keeps
-		/// another filter, sort or key apart.
+		/// Gets the where clause, the order, the select parameters' values and the FilterParameters, so
+		/// that the cache keeps another filter, sort or key apart.
 		/// </summary>
 		private string CacheState()
 		{
 			string state = ":" + WhereClause + ":" + OrderBy;
 			foreach (DictionaryEntry value in _owner.SelectParameters.GetValues(HttpContext.Current, _owner))
 				state += ":" + value.Key + "=" + value.Value;
+			if (_owner.FilterParameters != null)
+				foreach (SqlFilterParameter filter in _owner.FilterParameters.GetParameters())
+					state += ":" + filter.ColumnName + " " + filter.Operator + " " + filter.GetValue();
 			return state;
 		}
 
 		/// <summary>
-		/// Selects a page, from the cache when caching is on, and deep loads it when asked.
+		/// Selects a page, from the cache when caching is on, and deep loads it when asked; refuses a sort
+		/// that the select method cannot pass on.
 		/// </summary>
 		protected override IEnumerable ExecuteSelect(DataSourceSelectArguments arguments)
 		{
+			if (!String.IsNullOrEmpty(arguments.SortExpression))
+				RaiseUnsupportedCapabilityError(DataSourceCapabilities.Sort);
 			_startIndex = arguments.StartRowIndex;
 			_pageSize = arguments.MaximumRows > 0 ? arguments.MaximumRows : int.MaxValue;
 			_sortExpression = arguments.SortExpression;

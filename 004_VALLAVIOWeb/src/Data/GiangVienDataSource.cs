@@ -116,8 +116,8 @@ namespace VALLAVIO.Web.Data
 		protected override string CacheHashKey(int startIndex, int pageSize)
 		{
 			// The select method is part of the key so different methods over the same page, for
-			// example "GetAll:20:10" against "Find:20:10", cache apart. Filters and parameter
-			// values are not in the key.
+			// example "GetAll:20:10" against "Find:20:10", cache apart. The view adds the where
+			// clause, order, parameter values and filters to the key.
 			return String.Format("{0}:{1}:{2}",SelectMethod,startIndex,pageSize);
 		}
 		#endregion

@@ -98,6 +98,14 @@ namespace VALLAVIO.Web.Data
 		}
 
 		/// <summary>
+		/// Gets the name of the data source's SelectMethod, GetAll until one is set.
+		/// </summary>
+		internal string SelectMethodName
+		{
+			get { return Get<object>("SelectMethod", "GetAll").ToString(); }
+		}
+
+		/// <summary>
 		/// Gets or sets the where clause of GetPaged and Find.
 		/// </summary>
 		public string WhereClause

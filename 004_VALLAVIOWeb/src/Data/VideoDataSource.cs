@@ -116,8 +116,8 @@ namespace VALLAVIO.Web.Data
 		protected override string CacheHashKey(int startIndex, int pageSize)
 		{
 			// The select method is part of the key so that, for example, GetAll page 0 of 10
-			// ("GetAll:0:10") and Find page 0 of 10 never share a cached result. Filters and
-			// parameter values are not in the key.
+			// ("GetAll:0:10") and Find page 0 of 10 never share a cached result. The view adds the
+			// where clause, order, parameter values and filters to the key.
 			return String.Format("{0}:{1}:{2}",SelectMethod,startIndex,pageSize);
 		}
 		#endregion
