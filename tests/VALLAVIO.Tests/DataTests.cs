@@ -255,6 +255,7 @@ namespace VALLAVIO.Tests
 			Assert.Equal(CommandType.StoredProcedure, StoredProcedureProvider.GetCommandWrapper(database, "dbo.Nope", true).CommandType);
 			TransactionManager tm = provider.CreateTransaction();
 			Assert.Throws<DataException>(() => khoaHoc.GetById(tm, 1, 0, 1, out count));
+			Assert.Throws<ArgumentNullException>(() => provider.ExecuteNonQuery(tm, CommandType.Text, "DELETE FROM dbo.KhoaHoc"));
 			Assert.Throws<InvalidOperationException>(() => tm.Commit());
 			tm.BeginTransaction();
 			Assert.Throws<InvalidOperationException>(() => tm.BeginTransaction());
