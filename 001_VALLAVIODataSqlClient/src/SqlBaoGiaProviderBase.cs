@@ -668,7 +668,15 @@ namespace VALLAVIO.Data.SqlClient
 
             // If WriteToServer throws, the loop below never runs, so no entity is marked as
             // accepted.
-            bulkCopy.WriteToServer(schemaTable);
+            try
+            {
+                bulkCopy.WriteToServer(schemaTable);
+            }
+            finally
+            {
+                // Closing also closes the connection the copy opened itself from the connection string.
+                bulkCopy.Close();
+            }
 
             //Call AcceptChanges() to reset the RowsState.
             foreach (BaoGia entity in entities)

@@ -591,7 +591,15 @@ namespace VALLAVIO.Data.SqlClient
 
 			#region Write DataTable to server
 			// WriteToServer
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				// Closing also closes the connection the copy opened itself from the connection string.
+				bulkCopy.Close();
+			}
 			#endregion
 			
 			#region Cleanup

@@ -748,7 +748,15 @@ namespace VALLAVIO.Data.SqlClient
 				}
 			
 			// An empty list, or one with no Added entities, still calls the server with zero rows.
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				// Closing also closes the connection the copy opened itself from the connection string.
+				bulkCopy.Close();
+			}
 			
 			// States are accepted only after the copy has returned, so if WriteToServer throws,
 			// every entity keeps its Added state and can be sent again.

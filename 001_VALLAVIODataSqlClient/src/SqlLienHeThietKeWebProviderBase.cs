@@ -702,7 +702,15 @@ namespace VALLAVIO.Data.SqlClient
 			
 			// AcceptChanges runs only after WriteToServer succeeds. If the copy fails, the
 			// entities keep their Added state and can be retried.
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				// Closing also closes the connection the copy opened itself from the connection string.
+				bulkCopy.Close();
+			}
 			foreach (LienHeThietKeWeb entity in entities)
 			{
 				if (entity.EntityState != EntityState.Added) continue; //guard

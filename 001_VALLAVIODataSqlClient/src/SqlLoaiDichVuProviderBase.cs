@@ -559,7 +559,15 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			// Changes are accepted only after the write succeeds, so if WriteToServer throws, the
 			// entities stay in the Added state and can be retried.
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				// Closing also closes the connection the copy opened itself from the connection string.
+				bulkCopy.Close();
+			}
 			
 			// Mark as not dirty
 			foreach (LoaiDichVu entity in entities)

@@ -452,7 +452,15 @@ namespace VALLAVIO.Data.SqlClient
 				schemaTable.Rows.Add(workRow);
 			}
 
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				// Closing also closes the connection the copy opened itself from the connection string.
+				bulkCopy.Close();
+			}
 
 			foreach(QuangCao entity in entities)
 			{

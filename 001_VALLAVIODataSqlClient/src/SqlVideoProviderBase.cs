@@ -576,7 +576,15 @@ namespace VALLAVIO.Data.SqlClient
 				schemaTable.Rows.Add(workRow);
 				}
 			
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				// Closing also closes the connection the copy opened itself from the connection string.
+				bulkCopy.Close();
+			}
 			
 			foreach(Video entity in entities)
 			{
