@@ -212,6 +212,7 @@ namespace VALLAVIO.Web.UI
 		{
 			// Always databind
 			DataBind();
+			base.OnPreRender(e);
 		}
 		#endregion 	
 

@@ -202,6 +202,7 @@ namespace VALLAVIO.Web.UI
 		{
 			// Always databind
 			DataBind();
+			base.OnPreRender(e);
 		}
 		#endregion 	
 

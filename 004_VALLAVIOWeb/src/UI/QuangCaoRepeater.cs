@@ -213,6 +213,7 @@ namespace VALLAVIO.Web.UI
 		{
 			// Always databind
 			DataBind();
+			base.OnPreRender(e);
 		}
 		
 		#endregion 	
