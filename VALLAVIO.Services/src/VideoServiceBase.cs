@@ -540,7 +540,7 @@ namespace VALLAVIO.Services
 			}
 
 			bool retVal = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager  = null;
 
 			try
@@ -548,7 +548,7 @@ namespace VALLAVIO.Services
 				// HasTransaction is read before ValidateOrCreateTransaction, so it records whether
 				// the caller already owned an open transaction. If the two lines were swapped,
 				// this call could not tell its own transaction from the caller's.
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				
@@ -557,7 +557,7 @@ namespace VALLAVIO.Services
 				// The commit happens only when this method started the transaction. When the
 				// caller's transaction is in use, the caller decides whether to commit, so several
 				// service calls can run as one unit.
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 				
 			}
 			catch (System.Exception exce)
@@ -594,12 +594,12 @@ namespace VALLAVIO.Services
 				throw new VALLAVIO.Entities.EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<VALLAVIO.Entities.Video>(entityCollection));
 			}
 
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				// The whole batch runs under one transaction. If an item fails part way through,
 				// the rollback in the catch block undoes the rows already written, unless a caller
 				// owns the transaction.
@@ -607,7 +607,7 @@ namespace VALLAVIO.Services
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 
 				dataRepository.VideoProvider.Insert(transactionManager, entityCollection);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -651,19 +651,19 @@ namespace VALLAVIO.Services
 			}
 
 			bool retVal = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
 				// As in Insert, the caller's transaction is detected first so that only a
 				// transaction created here gets committed.
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 
 				retVal = dataRepository.VideoProvider.Update(transactionManager, entity);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -695,16 +695,16 @@ namespace VALLAVIO.Services
 				throw new VALLAVIO.Entities.EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList<VALLAVIO.Entities.Video>(entityCollection));
 			}
 
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				dataRepository.VideoProvider.Update(transactionManager, entityCollection);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -742,16 +742,16 @@ namespace VALLAVIO.Services
 				throw new VALLAVIO.Entities.EntityNotValidException(entity, "Save", entity.Error);
 			}
 
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository  = ConnectionScope.Current.DataProvider;
 				dataRepository.VideoProvider.Save(transactionManager, entity);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -784,18 +784,18 @@ namespace VALLAVIO.Services
 				throw new VALLAVIO.Entities.EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<VALLAVIO.Entities.Video>(entityCollection));
 			}
 
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager= ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// The batch is committed only after every item has been saved, and only when no
 				// outer transaction was present.
 				dataRepository.VideoProvider.Save(transactionManager, entityCollection);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -837,17 +837,17 @@ namespace VALLAVIO.Services
 			}
 
 			bool retVal = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 
 				retVal = dataRepository.VideoProvider.Delete(transactionManager, entity);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -882,17 +882,17 @@ namespace VALLAVIO.Services
 				throw new VALLAVIO.Entities.EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<VALLAVIO.Entities.Video>(entityCollection));
 			}
 
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 
 				dataRepository.VideoProvider.Delete(transactionManager, entityCollection);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -934,19 +934,19 @@ namespace VALLAVIO.Services
 			SecurityContext.IsAuthorized("Delete");
 			
 			bool retVal = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 
 			try
 			{
 				// HasTransaction is read before the transaction is obtained so that the commit
 				// below happens only for a transaction opened by this call.
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository  = ConnectionScope.Current.DataProvider;
 
 				retVal = dataRepository.VideoProvider.Delete(transactionManager, _id);
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (System.Exception exce)
 			{
@@ -1138,13 +1138,13 @@ namespace VALLAVIO.Services
 			}
 
 			bool retVal = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 			NetTiersProvider dataRepository = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				// The entity and its children are written under one transaction, so a failure in
 				// any child rolls back the whole graph when this call owns the transaction.
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
@@ -1152,7 +1152,7 @@ namespace VALLAVIO.Services
 				retVal = dataRepository.VideoProvider.DeepSave(transactionManager, entity, deepSaveType, childTypes);	
 				// The commit happens only after the whole graph has been saved, and only when no
 				// transaction existed before the call.
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();	
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();	
 			}
 			catch (System.Exception exce)
 			{
@@ -1199,13 +1199,13 @@ namespace VALLAVIO.Services
 			}
 
 			bool retVal = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			VALLAVIO.Data.TransactionManager transactionManager = null;
 			NetTiersProvider dataRepository = null;
 
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				dataRepository = ConnectionScope.Current.DataProvider;
                 
@@ -1213,7 +1213,7 @@ namespace VALLAVIO.Services
 				// false if the exception policy swallows a failure.
 				retVal = dataRepository.VideoProvider.DeepSave(transactionManager, entityCollection, deepSaveType, childTypes);    
 				
-				if (!hasIdentity && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();	
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();	
 			}
 			catch (System.Exception exce)
 			{
