@@ -22,7 +22,7 @@ namespace VALLAVIO.Data
 		/// </summary>
 		public static int ExecuteNonQuery(TransactionManager transactionManager, DbCommand commandWrapper)
 		{
-			return Open(transactionManager).Database.ExecuteNonQuery(commandWrapper, transactionManager.TransactionObject);
+			return RequireOpen(transactionManager).Database.ExecuteNonQuery(commandWrapper, transactionManager.TransactionObject);
 		}
 
 		/// <summary>
@@ -38,7 +38,7 @@ namespace VALLAVIO.Data
 		/// </summary>
 		public static IDataReader ExecuteReader(TransactionManager transactionManager, DbCommand commandWrapper)
 		{
-			return Open(transactionManager).Database.ExecuteReader(commandWrapper, transactionManager.TransactionObject);
+			return RequireOpen(transactionManager).Database.ExecuteReader(commandWrapper, transactionManager.TransactionObject);
 		}
 
 		/// <summary>
@@ -54,10 +54,10 @@ namespace VALLAVIO.Data
 		/// </summary>
 		public static object ExecuteScalar(TransactionManager transactionManager, DbCommand commandWrapper)
 		{
-			return Open(transactionManager).Database.ExecuteScalar(commandWrapper, transactionManager.TransactionObject);
+			return RequireOpen(transactionManager).Database.ExecuteScalar(commandWrapper, transactionManager.TransactionObject);
 		}
 
-		private static TransactionManager Open(TransactionManager transactionManager)
+		private static TransactionManager RequireOpen(TransactionManager transactionManager)
 		{
 			if (!transactionManager.IsOpen)
 				throw new DataException("The transaction must be open before a command runs in it.");
