@@ -904,7 +904,7 @@ public virtual KhoaHoc Copy()
 		{
 			// Closes any open binding edit first, so a pending backup cannot overwrite the data
 			// restored below.
-			IEditableObject iEditable = (IEditableObject)this as IEditableObject;
+			IEditableObject iEditable = (IEditableObject)this;
 			iEditable.CancelEdit();
             
             this.entityData = null;
