@@ -41,9 +41,9 @@ namespace VALLAVIO.Entities
 		/// </summary>
 		public static T LocateEntity<T>(string key) where T : class, IEntity
 		{
-			WeakReference entity;
+			WeakReference reference;
 			lock (entities)
-				return key != null && entities.TryGetValue(key, out entity) ? entity.Target as T : null;
+				return key != null && entities.TryGetValue(key, out reference) ? reference.Target as T : null;
 		}
 
 		/// <summary>
