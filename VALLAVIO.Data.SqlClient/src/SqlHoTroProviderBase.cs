@@ -83,12 +83,12 @@ namespace VALLAVIO.Data.SqlClient
 
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] words  = whereClause.ToLower().Split('|');
-			char[] eparator = {'='}, trimChars = {'\''};
+			char[] equalSign = {'='}, trimChars = {'\''};
 			foreach(string match in words)
 			{
 				if (match.Trim().StartsWith("id ") || match.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 

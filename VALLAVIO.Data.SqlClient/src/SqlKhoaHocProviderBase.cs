@@ -212,7 +212,7 @@ namespace VALLAVIO.Data.SqlClient
 			// Lowercasing applies to the values as well as the column names, so "TenKhoaHoc =
 			// 'ABC'" sends "abc".
 			string[] words  = whereClause.ToLower().Split('|');
-			char[] eparator = {'='}, trimChars = {'\''};
+			char[] equalSign = {'='}, trimChars = {'\''};
 			foreach(string match in words)
 			{
 				// The space or equals sign after the name keeps "id" from matching the longer
@@ -221,7 +221,7 @@ namespace VALLAVIO.Data.SqlClient
 				{
 					// Remove drops the column name by its length, then the equals sign and single
 					// quotes are trimmed; for example "id = '12'" becomes "12".
-					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
@@ -229,67 +229,67 @@ namespace VALLAVIO.Data.SqlClient
 				{
 					// The 13 removed characters are the length of "idloaikhoahoc"; each branch's
 					// number must match its column name.
-					database.SetParameterValue(commandWrapper, "@IdLoaiKhoaHoc", match.Trim().Remove(0, 13).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@IdLoaiKhoaHoc", match.Trim().Remove(0, 13).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("tenkhoahoc ") || match.Trim().StartsWith("tenkhoahoc="))
 				{
-					database.SetParameterValue(commandWrapper, "@TenKhoaHoc", match.Trim().Remove(0, 10).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TenKhoaHoc", match.Trim().Remove(0, 10).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("anhdaidien ") || match.Trim().StartsWith("anhdaidien="))
 				{
-					database.SetParameterValue(commandWrapper, "@AnhDaiDien", match.Trim().Remove(0, 10).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@AnhDaiDien", match.Trim().Remove(0, 10).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("tomtat ") || match.Trim().StartsWith("tomtat="))
 				{
-					database.SetParameterValue(commandWrapper, "@TomTat", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TomTat", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("gioithieu ") || match.Trim().StartsWith("gioithieu="))
 				{
-					database.SetParameterValue(commandWrapper, "@GioiThieu", match.Trim().Remove(0, 9).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@GioiThieu", match.Trim().Remove(0, 9).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("muctieu ") || match.Trim().StartsWith("muctieu="))
 				{
-					database.SetParameterValue(commandWrapper, "@MucTieu", match.Trim().Remove(0, 7).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@MucTieu", match.Trim().Remove(0, 7).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("kynang ") || match.Trim().StartsWith("kynang="))
 				{
-					database.SetParameterValue(commandWrapper, "@KyNang", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@KyNang", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("quytrinh ") || match.Trim().StartsWith("quytrinh="))
 				{
-					database.SetParameterValue(commandWrapper, "@QuyTrinh", match.Trim().Remove(0, 8).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@QuyTrinh", match.Trim().Remove(0, 8).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("hocphi ") || match.Trim().StartsWith("hocphi="))
 				{
-					database.SetParameterValue(commandWrapper, "@HocPhi", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@HocPhi", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("ngaycapnhat ") || match.Trim().StartsWith("ngaycapnhat="))
 				{
-					database.SetParameterValue(commandWrapper, "@NgayCapNhat", match.Trim().Remove(0, 11).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@NgayCapNhat", match.Trim().Remove(0, 11).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("trangthai ") || match.Trim().StartsWith("trangthai="))
 				{
-					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				// Any term that names no known column throws, including the single empty term an

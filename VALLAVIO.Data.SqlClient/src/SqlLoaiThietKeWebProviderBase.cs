@@ -86,30 +86,30 @@ namespace VALLAVIO.Data.SqlClient
 
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] words  = whereClause.ToLower().Split('|');
-			char[] eparator = {'='}, trimChars = {'\''};
+			char[] equalSign = {'='}, trimChars = {'\''};
 			foreach(string match in words)
 			{
 				if (match.Trim().StartsWith("id ") || match.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("tenloaithietkeweb ") || match.Trim().StartsWith("tenloaithietkeweb="))
 				{
-					database.SetParameterValue(commandWrapper, "@TenLoaiThietKeWeb", match.Trim().Remove(0, 17).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TenLoaiThietKeWeb", match.Trim().Remove(0, 17).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("noidung ") || match.Trim().StartsWith("noidung="))
 				{
-					database.SetParameterValue(commandWrapper, "@NoiDung", match.Trim().Remove(0, 7).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@NoiDung", match.Trim().Remove(0, 7).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("trangthai ") || match.Trim().StartsWith("trangthai="))
 				{
-					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 

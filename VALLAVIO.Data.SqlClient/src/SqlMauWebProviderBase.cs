@@ -90,54 +90,54 @@ namespace VALLAVIO.Data.SqlClient
 
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] words  = whereClause.ToLower().Split('|');
-			char[] eparator = {'='}, trimChars = {'\''};
+			char[] equalSign = {'='}, trimChars = {'\''};
 			foreach(string match in words)
 			{
 				if (match.Trim().StartsWith("id ") || match.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("idloaimauweb ") || match.Trim().StartsWith("idloaimauweb="))
 				{
-					database.SetParameterValue(commandWrapper, "@IdLoaiMauWeb", match.Trim().Remove(0, 12).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@IdLoaiMauWeb", match.Trim().Remove(0, 12).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("tieude ") || match.Trim().StartsWith("tieude="))
 				{
-					database.SetParameterValue(commandWrapper, "@TieuDe", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TieuDe", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("tomtat ") || match.Trim().StartsWith("tomtat="))
 				{
-					database.SetParameterValue(commandWrapper, "@TomTat", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TomTat", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("anhdaidien ") || match.Trim().StartsWith("anhdaidien="))
 				{
-					database.SetParameterValue(commandWrapper, "@AnhDaiDien", match.Trim().Remove(0, 10).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@AnhDaiDien", match.Trim().Remove(0, 10).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("diemso ") || match.Trim().StartsWith("diemso="))
 				{
-					database.SetParameterValue(commandWrapper, "@DiemSo", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@DiemSo", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("ngaycapnhat ") || match.Trim().StartsWith("ngaycapnhat="))
 				{
-					database.SetParameterValue(commandWrapper, "@NgayCapNhat", match.Trim().Remove(0, 11).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@NgayCapNhat", match.Trim().Remove(0, 11).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("trangthai ") || match.Trim().StartsWith("trangthai="))
 				{
-					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 

@@ -88,42 +88,42 @@ namespace VALLAVIO.Data.SqlClient
 
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] words  = whereClause.ToLower().Split('|');
-			char[] eparator = {'='}, trimChars = {'\''};
+			char[] equalSign = {'='}, trimChars = {'\''};
 			foreach(string match in words)
 			{
 				if (match.Trim().StartsWith("id ") || match.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("idloaiquangcao ") || match.Trim().StartsWith("idloaiquangcao="))
 				{
-					database.SetParameterValue(commandWrapper, "@IdLoaiQuangCao", match.Trim().Remove(0, 14).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@IdLoaiQuangCao", match.Trim().Remove(0, 14).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("tenquangcao ") || match.Trim().StartsWith("tenquangcao="))
 				{
-					database.SetParameterValue(commandWrapper, "@TenQuangCao", match.Trim().Remove(0, 11).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TenQuangCao", match.Trim().Remove(0, 11).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("diengiai ") || match.Trim().StartsWith("diengiai="))
 				{
-					database.SetParameterValue(commandWrapper, "@DienGiai", match.Trim().Remove(0, 8).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@DienGiai", match.Trim().Remove(0, 8).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("anhdaidien ") || match.Trim().StartsWith("anhdaidien="))
 				{
-					database.SetParameterValue(commandWrapper, "@AnhDaiDien", match.Trim().Remove(0, 10).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@AnhDaiDien", match.Trim().Remove(0, 10).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 
 				if (match.Trim().StartsWith("trangthai ") || match.Trim().StartsWith("trangthai="))
 				{
-					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 

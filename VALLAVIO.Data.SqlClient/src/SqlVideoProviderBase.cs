@@ -142,49 +142,49 @@ namespace VALLAVIO.Data.SqlClient
 			
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] words  = whereClause.ToLower().Split('|');
-			char[] eparator = {'='}, trimChars = {'\''};
+			char[] equalSign = {'='}, trimChars = {'\''};
 			foreach(string match in words)
 			{
 				// The number removed is the length of the column name the term starts with.
 				if (match.Trim().StartsWith("id ") || match.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@Id", match.Trim().Remove(0, 2).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("idloaivideo ") || match.Trim().StartsWith("idloaivideo="))
 				{
-					database.SetParameterValue(commandWrapper, "@IdLoaiVideo", match.Trim().Remove(0, 11).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@IdLoaiVideo", match.Trim().Remove(0, 11).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("tieude ") || match.Trim().StartsWith("tieude="))
 				{
-					database.SetParameterValue(commandWrapper, "@TieuDe", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TieuDe", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("tomtat ") || match.Trim().StartsWith("tomtat="))
 				{
-					database.SetParameterValue(commandWrapper, "@TomTat", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TomTat", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("macode ") || match.Trim().StartsWith("macode="))
 				{
-					database.SetParameterValue(commandWrapper, "@MaCode", match.Trim().Remove(0, 6).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@MaCode", match.Trim().Remove(0, 6).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("ngaycapnhat ") || match.Trim().StartsWith("ngaycapnhat="))
 				{
-					database.SetParameterValue(commandWrapper, "@NgayCapNhat", match.Trim().Remove(0, 11).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@NgayCapNhat", match.Trim().Remove(0, 11).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				
 				if (match.Trim().StartsWith("trangthai ") || match.Trim().StartsWith("trangthai="))
 				{
-					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(eparator).Trim().Trim(trimChars));
+					database.SetParameterValue(commandWrapper, "@TrangThai", match.Trim().Remove(0, 9).Trim().TrimStart(equalSign).Trim().Trim(trimChars));
 					continue;
 				}
 				throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + match);
