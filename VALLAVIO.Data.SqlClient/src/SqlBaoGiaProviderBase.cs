@@ -157,8 +157,8 @@ namespace VALLAVIO.Data.SqlClient
 			// extracted, so string values such as names and paths reach the procedure in lower
 			// case.
 			string[] criterias = whereClause.ToLower().Split(new char[]{'|'});
-			char[] splitAssignment = {'='};
-			char[] splitSpace = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 			foreach(string crit in criterias)
 			{
 				// Each branch accepts either "name " or "name=" so that "id = 5" and "id=5" both
@@ -170,37 +170,37 @@ namespace VALLAVIO.Data.SqlClient
 					// leading '=' and then surrounding single quotes are trimmed, so "id = '5'"
 					// yields "5". Operators other than '=' such as "<" or "like" are not stripped
 					// and end up in the value.
-					_database.SetParameterValue(commandWrapper, "@Id", crit.Trim().Remove(0,2).Trim().TrimStart(splitAssignment).Trim().Trim(splitSpace));
+					_database.SetParameterValue(commandWrapper, "@Id", crit.Trim().Remove(0,2).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(crit.Trim().StartsWith("idloaibaogia ")  || crit.Trim().StartsWith("idloaibaogia="))
 				{
 					// 12 is the length of "idloaibaogia"; changing a column name means changing
 					// this count with it.
-					_database.SetParameterValue(commandWrapper, "@IdLoaiBaoGia", crit.Trim().Remove(0,12).Trim().TrimStart(splitAssignment).Trim().Trim(splitSpace));
+					_database.SetParameterValue(commandWrapper, "@IdLoaiBaoGia", crit.Trim().Remove(0,12).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(crit.Trim().StartsWith("tenbaogia ")  || crit.Trim().StartsWith("tenbaogia="))
 				{
-					_database.SetParameterValue(commandWrapper, "@TenBaoGia", crit.Trim().Remove(0,9).Trim().TrimStart(splitAssignment).Trim().Trim(splitSpace));
+					_database.SetParameterValue(commandWrapper, "@TenBaoGia", crit.Trim().Remove(0,9).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(crit.Trim().StartsWith("duongdan ")  || crit.Trim().StartsWith("duongdan="))
 				{
-					_database.SetParameterValue(commandWrapper, "@DuongDan", crit.Trim().Remove(0,8).Trim().TrimStart(splitAssignment).Trim().Trim(splitSpace));
+					_database.SetParameterValue(commandWrapper, "@DuongDan", crit.Trim().Remove(0,8).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(crit.Trim().StartsWith("idloaiteptin ")  || crit.Trim().StartsWith("idloaiteptin="))
 				{
 					// 12 is the length of "idloaiteptin".
-					_database.SetParameterValue(commandWrapper, "@IdLoaiTepTin", crit.Trim().Remove(0,12).Trim().TrimStart(splitAssignment).Trim().Trim(splitSpace));
+					_database.SetParameterValue(commandWrapper, "@IdLoaiTepTin", crit.Trim().Remove(0,12).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(crit.Trim().StartsWith("ngaycapnhat ")  || crit.Trim().StartsWith("ngaycapnhat="))
 				{
 					// 11 is the length of "ngaycapnhat"; the value is passed as the trimmed
 					// string, so its conversion to DateTime depends on the parameter's type
 					// handling and current culture.
-					_database.SetParameterValue(commandWrapper, "@NgayCapNhat", crit.Trim().Remove(0,11).Trim().TrimStart(splitAssignment).Trim().Trim(splitSpace));
+					_database.SetParameterValue(commandWrapper, "@NgayCapNhat", crit.Trim().Remove(0,11).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(crit.Trim().StartsWith("trangthai ")  || crit.Trim().StartsWith("trangthai="))
 				{
-					_database.SetParameterValue(commandWrapper, "@TrangThai", crit.Trim().Remove(0,9).Trim().TrimStart(splitAssignment).Trim().Trim(splitSpace));
+					_database.SetParameterValue(commandWrapper, "@TrangThai", crit.Trim().Remove(0,9).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else 
 				throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + crit);

@@ -155,8 +155,8 @@ namespace VALLAVIO.Data.SqlClient
 			// Lower-casing happens after the split, so the values passed to the parameters are
 			// lower-cased too. For example, "TenLoaiDichVu = 'Spa'" sends "spa".
 			string[] parts = whereClause.ToLower().Split('|');
-			char[] punctuations = new char[]{'='};
-			char[] punctuations2 = new char[]{'\''};
+			char[] equalSign = new char[]{'='};
+			char[] singleQuote = new char[]{'\''};
 			foreach (string part in parts)
 			{
 				// Each prefix must be followed by a space or '=' so that a longer column name
@@ -164,17 +164,17 @@ namespace VALLAVIO.Data.SqlClient
 				// of the column name, for example 2 for "id" and 13 for "tenloaidichvu". After
 				// that, the leading '=', the surrounding spaces and the quotes are stripped off.
 				if (part.Trim().StartsWith("id ") || part.Trim().StartsWith("id="))
-					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("tenloaidichvu ") || part.Trim().StartsWith("tenloaidichvu="))
-					database.SetParameterValue(commandWrapper, "@TenLoaiDichVu", part.Trim().Remove(0,13).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@TenLoaiDichVu", part.Trim().Remove(0,13).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("tomtat ") || part.Trim().StartsWith("tomtat="))
-					database.SetParameterValue(commandWrapper, "@TomTat", part.Trim().Remove(0,6).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@TomTat", part.Trim().Remove(0,6).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("noidung ") || part.Trim().StartsWith("noidung="))
-					database.SetParameterValue(commandWrapper, "@NoiDung", part.Trim().Remove(0,7).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@NoiDung", part.Trim().Remove(0,7).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("anhdaidien ") || part.Trim().StartsWith("anhdaidien="))
-					database.SetParameterValue(commandWrapper, "@AnhDaiDien", part.Trim().Remove(0,10).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@AnhDaiDien", part.Trim().Remove(0,10).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("trangthai ") || part.Trim().StartsWith("trangthai="))
-					database.SetParameterValue(commandWrapper, "@TrangThai", part.Trim().Remove(0,9).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@TrangThai", part.Trim().Remove(0,9).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else
 					throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + part);
 			}
