@@ -202,10 +202,10 @@ namespace VALLAVIO.Data.SqlClient
 				// Parameters are filled before execution, so an unknown criterion throws before
 				// any database call.
 				IDataReader reader = null;
-				TList<GiangVien> tmp = new TList<GiangVien>();
+				TList<GiangVien> rows = new TList<GiangVien>();
 				try
 				{
-					this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
+					this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 					if (transactionManager != null)
 					{
 						reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -217,7 +217,7 @@ namespace VALLAVIO.Data.SqlClient
 					
 					// Paging is applied while reading the rows; the total row count, if sent,
 					// comes from a second result set. Without one, count stays -1.
-					GiangVienProviderBaseCore.Fill(reader, tmp, start, pageLength);
+					GiangVienProviderBaseCore.Fill(reader, rows, start, pageLength);
 					// get the count out of the batch
 					if (reader.NextResult())
 					{
@@ -227,14 +227,14 @@ namespace VALLAVIO.Data.SqlClient
 						}
 					}
 					
-					this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
+					this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 				}
 				finally
 				{
 					if (reader != null) reader.Close();
 					commandWrapper = null;
 				}
-				return tmp;
+				return rows;
 		}
 		
 		/// <summary>
@@ -250,29 +250,29 @@ namespace VALLAVIO.Data.SqlClient
 		public override TList<GiangVien> Find(TransactionManager transactionManager, IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{
 		   // A null collection is treated as no filters, so the dynamic procedure runs unfiltered.
-		   SqlFilterParameterCollection tmpFilter = null;
+		   SqlFilterParameterCollection filters = null;
 			if (parameters == null)
-				tmpFilter = new SqlFilterParameterCollection();
+				filters = new SqlFilterParameterCollection();
 			else
-				tmpFilter = parameters.GetParameters();
+				filters = parameters.GetParameters();
 			// Create instance of the database object to get the command object
 			Database  database = new SqlDatabase(_connectionString);
 			// Create command object from stored procedure
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.GiangVien_Find_Dynamic", typeof(GiangVienColumn), tmpFilter, orderBy, start , pageLength);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.GiangVien_Find_Dynamic", typeof(GiangVienColumn), filters, orderBy, start , pageLength);
 			// Add parameters from SqlFilterParameters collection
-			for (int i = 0; i < tmpFilter.Count; i++)
+			for (int i = 0; i < filters.Count; i++)
 			{
-				SqlFilterParameter filter = tmpFilter[i];
+				SqlFilterParameter filter = filters[i];
 				// Each filter's name must match a placeholder that GetCommandWrapper wrote into
 				// the generated command, or execution fails.
 				database.AddInParameter(commandWrapper, filter.Name, filter.DbType, filter.GetValue());
 			}
-			TList<GiangVien> tmp = new TList<GiangVien>();
+			TList<GiangVien> rows = new TList<GiangVien>();
 			IDataReader reader = null;
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				if(transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -283,8 +283,8 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				// Paging is applied server-side by the generated command, so every returned row is
 				// kept here. count falls back to the rows read when no count result set follows.
-				GiangVienProviderBaseCore.Fill(reader, tmp, 0, int.MaxValue);
-				count = tmp.Count;
+				GiangVienProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				count = rows.Count;
 				
 				if (reader.NextResult())
 				{
@@ -294,7 +294,7 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 				
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -302,7 +302,7 @@ namespace VALLAVIO.Data.SqlClient
 				commandWrapper = null;
 			}		
 			
-			return tmp;
+			return rows;
 		}
 
 		#endregion

@@ -180,11 +180,11 @@ namespace VALLAVIO.Data.SqlClient
 			}
 
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 						
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				
 				if (transactionManager == null)
 				{
@@ -197,7 +197,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				// Paging is applied while the rows are read, from row "start" for "pageLength"
 				// rows. The procedure itself receives no paging values.
-				Fill(reader, tmp, start, pageLength);
+				Fill(reader, rows, start, pageLength);
 				
 				// The second result set, if there is one, holds the total row count in its first
 				// column. Without it, count keeps its default.
@@ -210,14 +210,14 @@ namespace VALLAVIO.Data.SqlClient
 				}
 
 
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 		
 		/// <summary>
@@ -248,12 +248,12 @@ namespace VALLAVIO.Data.SqlClient
 				database.AddInParameter(commandWrapper, item.Name, item.DbType, item.GetValue());
 			}
 			
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			IDataReader reader = null;
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				
 				if (transactionManager == null)
 				{
@@ -266,11 +266,11 @@ namespace VALLAVIO.Data.SqlClient
 				
 				// The procedure has already limited the rows to one page, so every row returned is
 				// read.
-				Fill(reader, tmp, 0, int.MaxValue);
+				Fill(reader, rows, 0, int.MaxValue);
 				
 				// The number of rows read is the fallback count, used when no total-count result
 				// set follows.
-				count = tmp.Count;
+				count = rows.Count;
 				
 				if (reader.NextResult())
 				{
@@ -280,14 +280,14 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 		#endregion
 
@@ -309,11 +309,11 @@ namespace VALLAVIO.Data.SqlClient
 			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Get_List", _useStoredProcedure);
 						
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));
 				
 				if (transactionManager == null)
 				{
@@ -324,7 +324,7 @@ namespace VALLAVIO.Data.SqlClient
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				
-				Fill(reader, tmp, start, pageLength);
+				Fill(reader, rows, start, pageLength);
 				
 				count = -1;
 				if (reader.NextResult())
@@ -336,14 +336,14 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 				
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
 			finally
 			{
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 		#endregion
 		
@@ -381,11 +381,11 @@ namespace VALLAVIO.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@PageSize", DbType.Int32, pageLength);
 
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 				
 				if (transactionManager == null)
 				{
@@ -398,9 +398,9 @@ namespace VALLAVIO.Data.SqlClient
 				
 				// Paging has already been done on the server, so every returned row is read. The
 				// same applies to the fallback count below.
-				Fill(reader, tmp, 0, int.MaxValue);
+				Fill(reader, rows, 0, int.MaxValue);
 
-				count = tmp.Count;
+				count = rows.Count;
 
 				if (reader.NextResult())
 				{
@@ -410,7 +410,7 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 				
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 			}
 			catch (Exception)
             {
@@ -421,7 +421,7 @@ namespace VALLAVIO.Data.SqlClient
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 
 		#endregion
@@ -444,11 +444,11 @@ namespace VALLAVIO.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 						
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", rows));
 				
 				if (transactionManager == null)
 				{
@@ -459,7 +459,7 @@ namespace VALLAVIO.Data.SqlClient
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				
-				Fill(reader, tmp, start, pageLength);
+				Fill(reader, rows, start, pageLength);
 				
 				count = -1;
 				if (reader.NextResult())
@@ -471,7 +471,7 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 				
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", rows));
 			}
 			finally
 			{
@@ -481,11 +481,11 @@ namespace VALLAVIO.Data.SqlClient
 			
 			// More than one row for a primary key is treated as a data error. No rows returns null
 			// rather than throwing.
-			if (tmp.Count == 1)
+			if (rows.Count == 1)
 			{
-				return tmp[0];
+				return rows[0];
 			}
-			else if (tmp.Count == 0)
+			else if (rows.Count == 0)
 			{
 				return null;
 			}
