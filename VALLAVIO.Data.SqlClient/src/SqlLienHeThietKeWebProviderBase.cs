@@ -311,7 +311,7 @@ namespace VALLAVIO.Data.SqlClient
 			
 			for (int i = 0; i < sqlparameters.Count; i++)
 			{
-				SqlFilterParameter p = (SqlFilterParameter)sqlparameters[i];
+				SqlFilterParameter p = sqlparameters[i];
 				database.AddInParameter(commandWrapper, p.Name, p.DbType, p.GetValue());
 			}
 			

@@ -73,7 +73,7 @@ namespace VALLAVIO.Data.SqlClient
 		
 			SqlDatabase database = new SqlDatabase(_connectionString);
 
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Delete", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Delete", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 			
 			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
@@ -81,7 +81,7 @@ namespace VALLAVIO.Data.SqlClient
 			string cacheKey;
 			if (transactionManager == null)
 			{
-				results = Utility.ExecuteNonQuery((Database)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			else
 			{
@@ -129,7 +129,7 @@ namespace VALLAVIO.Data.SqlClient
 				return new TList<LoaiDichVu>();
 		
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Find", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Find", _useStoredProcedure);
 			bool searchUsingOR = false;
 			// The check uses > 0 rather than > -1, because the clause has already been rejected if
 			// it contains ';', and an " OR " at position 0 has no condition before it. A single "
@@ -188,7 +188,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -234,13 +234,13 @@ namespace VALLAVIO.Data.SqlClient
 			if (parameters == null)
 				sqlFilter = new SqlFilterParameterCollection();
 			else
-				sqlFilter = (SqlFilterParameterCollection) parameters.GetParameters();
+				sqlFilter = parameters.GetParameters();
 			
 			SqlDatabase database = new SqlDatabase(_connectionString);
 			// This overload builds the command from the filter, the order and the paging values
 			// instead of from _useStoredProcedure. The filter values are then bound by name in the
 			// loop below.
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Find_Dynamic", typeof( LoaiDichVuColumn ), sqlFilter, orderBy, start , pageLength);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Find_Dynamic", typeof( LoaiDichVuColumn ), sqlFilter, orderBy, start , pageLength);
 
 			for (int i = 0; i < sqlFilter.Count; i++)
 			{
@@ -257,7 +257,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -306,7 +306,7 @@ namespace VALLAVIO.Data.SqlClient
 		public override TList<LoaiDichVu> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Get_List", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Get_List", _useStoredProcedure);
 						
 			IDataReader reader = null;
 			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
@@ -317,7 +317,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -363,7 +363,7 @@ namespace VALLAVIO.Data.SqlClient
 		public override TList<LoaiDichVu> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_GetPaged", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_GetPaged", _useStoredProcedure);
 			
 			if (commandWrapper.CommandType == CommandType.Text && commandWrapper.CommandText != null)
 			{
@@ -389,7 +389,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -439,7 +439,7 @@ namespace VALLAVIO.Data.SqlClient
 		public override LoaiDichVu GetById(TransactionManager transactionManager, int _id, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_GetById", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_GetById", _useStoredProcedure);
 			
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 						
@@ -452,7 +452,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -600,7 +600,7 @@ namespace VALLAVIO.Data.SqlClient
 		public override bool Insert(TransactionManager transactionManager, LoaiDichVu entity)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Insert", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Insert", _useStoredProcedure);
 			// Id is an output parameter, so the database assigns the key and any Id already set on
 			// the entity is ignored.
 			database.AddOutParameter(commandWrapper, "@Id", DbType.Int32, 4);
@@ -617,7 +617,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((Database)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			Object resultId = database.GetParameterValue(commandWrapper, "@Id");
 			// The generated key is copied back before AcceptChanges. This cast throws if the
@@ -643,7 +643,7 @@ namespace VALLAVIO.Data.SqlClient
 		public override bool Update(TransactionManager transactionManager, LoaiDichVu entity)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Update", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Update", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, entity.Id);
 			database.AddInParameter(commandWrapper, "@TenLoaiDichVu", DbType.String, entity.TenLoaiDichVu);
 			database.AddInParameter(commandWrapper, "@TomTat", DbType.String, entity.TomTat);
@@ -658,7 +658,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((Database)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			// Stopping tracking after an update drops the cached copy, so later lookups reload the
 			// saved values.
