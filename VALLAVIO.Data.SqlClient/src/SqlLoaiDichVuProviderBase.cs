@@ -114,7 +114,7 @@ namespace VALLAVIO.Data.SqlClient
 		/// Gets rows from the datasource based on the WHERE clause.
 		/// </summary>
 		/// <param name="whereClause">The WHERE clause of the T-SQL statement.</param>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <param name="start">Row number at which to start reading.</param>
 		/// <param name="pageLength">Number of rows to return.</param>
 		/// <param name="count">Number of rows in the DataSource.</param>
@@ -352,7 +352,7 @@ namespace VALLAVIO.Data.SqlClient
 		/// <summary>
 		/// Gets a page full of rows from the DataSource.
 		/// </summary>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <param name="whereClause">The WHERE clause of the T-SQL statement.</param>
 		/// <param name="orderBy">The ORDER BY clause of the T-SQL statement.</param>
 		/// <param name="start">Row number at which to start reading.</param>
@@ -430,7 +430,7 @@ namespace VALLAVIO.Data.SqlClient
 		/// <summary>
 		/// Gets rows from the datasource.
 		/// </summary>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <param name="start">Row number at which to start reading.</param>
 		/// <param name="pageLength">Number of rows to return.</param>
 		/// <param name="count">Number of rows in the DataSource.</param>
@@ -637,7 +637,7 @@ namespace VALLAVIO.Data.SqlClient
 		/// <summary>
 		/// Updates the <see cref="LoaiDichVu"/> object in the datasource using a stored procedure.
 		/// </summary>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <remarks>After being updated into the datasource, the <see cref="LoaiDichVu"/> object will be updated.</remarks>
 		/// <remarks>Returns true if operation is successful.</remarks>
 		public override bool Update(TransactionManager transactionManager, LoaiDichVu entity)
