@@ -73,7 +73,7 @@ namespace VALLAVIO.Data.SqlClient
 		
 			SqlDatabase database = new SqlDatabase(_connectionString);
 
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Delete", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Delete", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 			
 			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
@@ -81,7 +81,7 @@ namespace VALLAVIO.Data.SqlClient
 			string cacheKey;
 			if (transactionManager == null)
 			{
-				results = Utility.ExecuteNonQuery((Database)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			else
 			{
@@ -114,7 +114,7 @@ namespace VALLAVIO.Data.SqlClient
 		/// Gets rows from the datasource based on the WHERE clause.
 		/// </summary>
 		/// <param name="whereClause">The WHERE clause of the T-SQL statement.</param>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <param name="start">Row number at which to start reading.</param>
 		/// <param name="pageLength">Number of rows to return.</param>
 		/// <param name="count">Number of rows in the DataSource.</param>
@@ -129,7 +129,7 @@ namespace VALLAVIO.Data.SqlClient
 				return new TList<LoaiDichVu>();
 		
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Find", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Find", _useStoredProcedure);
 			bool searchUsingOR = false;
 			// The check uses > 0 rather than > -1, because the clause has already been rejected if
 			// it contains ';', and an " OR " at position 0 has no condition before it. A single "
@@ -155,8 +155,8 @@ namespace VALLAVIO.Data.SqlClient
 			// Lower-casing happens after the split, so the values passed to the parameters are
 			// lower-cased too. For example, "TenLoaiDichVu = 'Spa'" sends "spa".
 			string[] parts = whereClause.ToLower().Split('|');
-			char[] punctuations = new char[]{'='};
-			char[] punctuations2 = new char[]{'\''};
+			char[] equalSign = new char[]{'='};
+			char[] singleQuote = new char[]{'\''};
 			foreach (string part in parts)
 			{
 				// Each prefix must be followed by a space or '=' so that a longer column name
@@ -164,31 +164,31 @@ namespace VALLAVIO.Data.SqlClient
 				// of the column name, for example 2 for "id" and 13 for "tenloaidichvu". After
 				// that, the leading '=', the surrounding spaces and the quotes are stripped off.
 				if (part.Trim().StartsWith("id ") || part.Trim().StartsWith("id="))
-					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("tenloaidichvu ") || part.Trim().StartsWith("tenloaidichvu="))
-					database.SetParameterValue(commandWrapper, "@TenLoaiDichVu", part.Trim().Remove(0,13).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@TenLoaiDichVu", part.Trim().Remove(0,13).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("tomtat ") || part.Trim().StartsWith("tomtat="))
-					database.SetParameterValue(commandWrapper, "@TomTat", part.Trim().Remove(0,6).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@TomTat", part.Trim().Remove(0,6).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("noidung ") || part.Trim().StartsWith("noidung="))
-					database.SetParameterValue(commandWrapper, "@NoiDung", part.Trim().Remove(0,7).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@NoiDung", part.Trim().Remove(0,7).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("anhdaidien ") || part.Trim().StartsWith("anhdaidien="))
-					database.SetParameterValue(commandWrapper, "@AnhDaiDien", part.Trim().Remove(0,10).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@AnhDaiDien", part.Trim().Remove(0,10).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (part.Trim().StartsWith("trangthai ") || part.Trim().StartsWith("trangthai="))
-					database.SetParameterValue(commandWrapper, "@TrangThai", part.Trim().Remove(0,9).Trim().TrimStart(punctuations).Trim().Trim(punctuations2));
+					database.SetParameterValue(commandWrapper, "@TrangThai", part.Trim().Remove(0,9).Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else
 					throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + part);
 			}
 
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 						
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -197,7 +197,7 @@ namespace VALLAVIO.Data.SqlClient
 				
 				// Paging is applied while the rows are read, from row "start" for "pageLength"
 				// rows. The procedure itself receives no paging values.
-				Fill(reader, tmp, start, pageLength);
+				Fill(reader, rows, start, pageLength);
 				
 				// The second result set, if there is one, holds the total row count in its first
 				// column. Without it, count keeps its default.
@@ -210,14 +210,14 @@ namespace VALLAVIO.Data.SqlClient
 				}
 
 
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 		
 		/// <summary>
@@ -234,13 +234,13 @@ namespace VALLAVIO.Data.SqlClient
 			if (parameters == null)
 				sqlFilter = new SqlFilterParameterCollection();
 			else
-				sqlFilter = (SqlFilterParameterCollection) parameters.GetParameters();
+				sqlFilter = parameters.GetParameters();
 			
 			SqlDatabase database = new SqlDatabase(_connectionString);
 			// This overload builds the command from the filter, the order and the paging values
 			// instead of from _useStoredProcedure. The filter values are then bound by name in the
 			// loop below.
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Find_Dynamic", typeof( LoaiDichVuColumn ), sqlFilter, orderBy, start , pageLength);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Find_Dynamic", typeof( LoaiDichVuColumn ), sqlFilter, orderBy, start , pageLength);
 
 			for (int i = 0; i < sqlFilter.Count; i++)
 			{
@@ -248,16 +248,16 @@ namespace VALLAVIO.Data.SqlClient
 				database.AddInParameter(commandWrapper, item.Name, item.DbType, item.GetValue());
 			}
 			
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			IDataReader reader = null;
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -266,11 +266,11 @@ namespace VALLAVIO.Data.SqlClient
 				
 				// The procedure has already limited the rows to one page, so every row returned is
 				// read.
-				Fill(reader, tmp, 0, int.MaxValue);
+				Fill(reader, rows, 0, int.MaxValue);
 				
 				// The number of rows read is the fallback count, used when no total-count result
 				// set follows.
-				count = tmp.Count;
+				count = rows.Count;
 				
 				if (reader.NextResult())
 				{
@@ -280,14 +280,14 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 		#endregion
 
@@ -306,25 +306,25 @@ namespace VALLAVIO.Data.SqlClient
 		public override TList<LoaiDichVu> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Get_List", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Get_List", _useStoredProcedure);
 						
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				
-				Fill(reader, tmp, start, pageLength);
+				Fill(reader, rows, start, pageLength);
 				
 				count = -1;
 				if (reader.NextResult())
@@ -336,14 +336,14 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 				
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
 			finally
 			{
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 		#endregion
 		
@@ -352,7 +352,7 @@ namespace VALLAVIO.Data.SqlClient
 		/// <summary>
 		/// Gets a page full of rows from the DataSource.
 		/// </summary>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <param name="whereClause">The WHERE clause of the T-SQL statement.</param>
 		/// <param name="orderBy">The ORDER BY clause of the T-SQL statement.</param>
 		/// <param name="start">Row number at which to start reading.</param>
@@ -363,7 +363,7 @@ namespace VALLAVIO.Data.SqlClient
 		public override TList<LoaiDichVu> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_GetPaged", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_GetPaged", _useStoredProcedure);
 			
 			if (commandWrapper.CommandType == CommandType.Text && commandWrapper.CommandText != null)
 			{
@@ -381,15 +381,15 @@ namespace VALLAVIO.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@PageSize", DbType.Int32, pageLength);
 
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
@@ -398,9 +398,9 @@ namespace VALLAVIO.Data.SqlClient
 				
 				// Paging has already been done on the server, so every returned row is read. The
 				// same applies to the fallback count below.
-				Fill(reader, tmp, 0, int.MaxValue);
+				Fill(reader, rows, 0, int.MaxValue);
 
-				count = tmp.Count;
+				count = rows.Count;
 
 				if (reader.NextResult())
 				{
@@ -410,7 +410,7 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 				
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 			}
 			catch (Exception)
             {
@@ -421,7 +421,7 @@ namespace VALLAVIO.Data.SqlClient
 				if(reader != null) reader.Close();
 				commandWrapper = null;
 			}
-			return tmp;
+			return rows;
 		}
 
 		#endregion
@@ -430,7 +430,7 @@ namespace VALLAVIO.Data.SqlClient
 		/// <summary>
 		/// Gets rows from the datasource.
 		/// </summary>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <param name="start">Row number at which to start reading.</param>
 		/// <param name="pageLength">Number of rows to return.</param>
 		/// <param name="count">Number of rows in the DataSource.</param>
@@ -439,27 +439,27 @@ namespace VALLAVIO.Data.SqlClient
 		public override LoaiDichVu GetById(TransactionManager transactionManager, int _id, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_GetById", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_GetById", _useStoredProcedure);
 			
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 						
 			IDataReader reader = null;
-			TList<LoaiDichVu> tmp = new TList<LoaiDichVu>();
+			TList<LoaiDichVu> rows = new TList<LoaiDichVu>();
 			
 			try
 			{
-				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", tmp));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", rows));
 				
 				if (transactionManager == null)
 				{
-					reader = Utility.ExecuteReader((Database)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				else
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				
-				Fill(reader, tmp, start, pageLength);
+				Fill(reader, rows, start, pageLength);
 				
 				count = -1;
 				if (reader.NextResult())
@@ -471,7 +471,7 @@ namespace VALLAVIO.Data.SqlClient
 					}
 				}
 				
-				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", tmp));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", rows));
 			}
 			finally
 			{
@@ -481,11 +481,11 @@ namespace VALLAVIO.Data.SqlClient
 			
 			// More than one row for a primary key is treated as a data error. No rows returns null
 			// rather than throwing.
-			if (tmp.Count == 1)
+			if (rows.Count == 1)
 			{
-				return tmp[0];
+				return rows[0];
 			}
-			else if (tmp.Count == 0)
+			else if (rows.Count == 0)
 			{
 				return null;
 			}
@@ -600,7 +600,7 @@ namespace VALLAVIO.Data.SqlClient
 		public override bool Insert(TransactionManager transactionManager, LoaiDichVu entity)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Insert", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Insert", _useStoredProcedure);
 			// Id is an output parameter, so the database assigns the key and any Id already set on
 			// the entity is ignored.
 			database.AddOutParameter(commandWrapper, "@Id", DbType.Int32, 4);
@@ -617,7 +617,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((Database)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			Object resultId = database.GetParameterValue(commandWrapper, "@Id");
 			// The generated key is copied back before AcceptChanges. This cast throws if the
@@ -637,13 +637,13 @@ namespace VALLAVIO.Data.SqlClient
 		/// <summary>
 		/// Updates the <see cref="LoaiDichVu"/> object in the datasource using a stored procedure.
 		/// </summary>
-		/// <param name="_transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
 		/// <remarks>After being updated into the datasource, the <see cref="LoaiDichVu"/> object will be updated.</remarks>
 		/// <remarks>Returns true if operation is successful.</remarks>
 		public override bool Update(TransactionManager transactionManager, LoaiDichVu entity)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper((Database)database, "dbo.LoaiDichVu_Update", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.LoaiDichVu_Update", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, entity.Id);
 			database.AddInParameter(commandWrapper, "@TenLoaiDichVu", DbType.String, entity.TenLoaiDichVu);
 			database.AddInParameter(commandWrapper, "@TomTat", DbType.String, entity.TomTat);
@@ -658,7 +658,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((Database)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			// Stopping tracking after an update drops the cached copy, so later lookups reload the
 			// saved values.
