@@ -45,7 +45,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -105,7 +105,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				HoTroProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -154,7 +154,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				HoTroProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -196,7 +196,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				HoTroProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -244,7 +244,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				HoTroProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -285,7 +285,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				HoTroProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -394,7 +394,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			object spResult = database.GetParameterValue(commandWrapper, "@Id");

@@ -136,7 +136,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			
@@ -307,7 +307,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// Paging here happens while reading: Fill skips to start and keeps at most
@@ -376,7 +376,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// The command has already paged the rows, so every returned row is read.
@@ -432,7 +432,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}				
 				KhoaHocProviderBaseCore.Fill(reader, rows, start, pageLength);
 				// -1 marks that no count result set was returned.
@@ -496,7 +496,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// The server returns only the requested page, so all of its rows are read.
@@ -555,7 +555,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// Paging here happens while reading: Fill skips to start and keeps at most
@@ -609,7 +609,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// Fill applies start and pageLength here too, so a start past the first row makes
@@ -810,7 +810,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			
 			// The server-assigned key is read back after execution; a DBNull here makes the cast
@@ -863,7 +863,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			// Tracking for this entity's key stops so a later read loads fresh data instead of the
 			// tracked copy.

@@ -45,7 +45,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -126,7 +126,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				LoaiThietKeWebProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -175,7 +175,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				LoaiThietKeWebProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -217,7 +217,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				LoaiThietKeWebProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -265,7 +265,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				LoaiThietKeWebProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -306,7 +306,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				LoaiThietKeWebProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -430,7 +430,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			object spResult = database.GetParameterValue(commandWrapper, "@Id");
@@ -461,7 +461,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			if (DataRepository.Provider.EnableEntityTracking) EntityManager.StopTracking(entity.EntityTrackingKey);
 			entity.AcceptChanges();

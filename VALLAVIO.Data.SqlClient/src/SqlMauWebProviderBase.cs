@@ -45,7 +45,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -154,7 +154,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				MauWebProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -203,7 +203,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				MauWebProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -245,7 +245,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				MauWebProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -293,7 +293,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				MauWebProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -334,7 +334,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				MauWebProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -375,7 +375,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				MauWebProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -519,7 +519,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			object spResult = database.GetParameterValue(commandWrapper, "@Id");
@@ -554,7 +554,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			if (DataRepository.Provider.EnableEntityTracking) EntityManager.StopTracking(entity.EntityTrackingKey);
 			entity.AcceptChanges();

@@ -45,7 +45,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -140,7 +140,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				QuangCaoProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -189,7 +189,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				QuangCaoProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -231,7 +231,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				QuangCaoProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -279,7 +279,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				QuangCaoProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
@@ -320,7 +320,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				QuangCaoProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -361,7 +361,7 @@ namespace VALLAVIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				QuangCaoProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
@@ -495,7 +495,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 
 			object spResult = database.GetParameterValue(commandWrapper, "@Id");
@@ -528,7 +528,7 @@ namespace VALLAVIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			if (DataRepository.Provider.EnableEntityTracking) EntityManager.StopTracking(entity.EntityTrackingKey);
 			entity.AcceptChanges();
