@@ -257,10 +257,8 @@ namespace VALLAVIO.Data.SqlClient
 		public override VALLAVIO.Entities.TList<BaoGia> Find(TransactionManager transactionManager, IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{
 			SqlFilterParameterCollection parms = null;
-			// The cast assumes the collection's parameters are SqlFilterParameterCollection; any
-			// other implementation throws InvalidCastException here.
 			if (parameters != null)
-				parms = (SqlFilterParameterCollection) parameters.GetParameters();
+				parms = parameters.GetParameters();
 			else
 				parms = new SqlFilterParameterCollection();
 			SqlDatabase _database = new SqlDatabase(_connectionString);
