@@ -71,7 +71,7 @@ namespace VALLAVIO.Tests
 			return entity;
 		}
 
-		#region Job 2: the provider starts from configuration
+		#region the provider starts from configuration
 		[Fact]
 		public void ProviderStartsFromConfiguration()
 		{
@@ -106,7 +106,7 @@ namespace VALLAVIO.Tests
 		}
 		#endregion
 
-		#region Job 3: the KhoaHoc table
+		#region the KhoaHoc table
 		[Fact]
 		public void KhoaHocThroughTheProvider()
 		{
@@ -290,7 +290,7 @@ namespace VALLAVIO.Tests
 		}
 		#endregion
 
-		#region Job 4: raw commands and transactions
+		#region raw commands and transactions
 		[Fact]
 		public void RawCommandsWithAndWithoutTransaction()
 		{

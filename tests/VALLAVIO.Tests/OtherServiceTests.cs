@@ -8,7 +8,7 @@ using Xunit;
 namespace VALLAVIO.Tests
 {
 	/// <summary>
-	/// Job 7: the services other than VideoService, each over its own provider code and SQL.
+	/// the services other than VideoService, each over its own provider code and SQL.
 	/// </summary>
 	public class OtherServiceTests
 	{

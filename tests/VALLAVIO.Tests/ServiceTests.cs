@@ -14,7 +14,7 @@ using Xunit;
 namespace VALLAVIO.Tests
 {
 	/// <summary>
-	/// Job 6: VideoService over tbVideos, then the rules it rests on, each also through services that
+	/// VideoService over tbVideos, then the rules it rests on, each also through services that
 	/// keep ServiceBase's implementation (QuangCao, KhoaHoc). App.config lets only the Admin role delete
 	/// videos and save adverts and has ServiceLayerExceptionPolicy rethrow.
 	/// </summary>

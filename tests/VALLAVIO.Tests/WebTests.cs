@@ -19,7 +19,7 @@ using Xunit;
 namespace VALLAVIO.Tests
 {
 	/// <summary>
-	/// Jobs 8-11: the data sources, filters and repeaters, driven as a page drives them.
+	/// the data sources, filters and repeaters, driven as a page drives them.
 	/// </summary>
 	public class WebTests
 	{
