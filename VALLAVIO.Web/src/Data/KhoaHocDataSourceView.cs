@@ -41,7 +41,7 @@ namespace VALLAVIO.Web.Data
 			System.Collections.IDictionary inputParameters = GetParameterValues();
 			if (SelectMethod == KhoaHocSelectMethod.GetByIdLoaiKhoaHoc)
 			{
-				int _IdLoaiKhoaHoc = inputParameters["IdLoaiKhoaHoc"]!=null ? (int) EntityUtil.ChangeType(inputParameters["IdLoaiKhoaHoc"], typeof(int)) : (int)0;
+				int _IdLoaiKhoaHoc = inputParameters["IdLoaiKhoaHoc"]!=null ? (int) EntityUtil.ChangeType(inputParameters["IdLoaiKhoaHoc"], typeof(int)) : 0;
 				return KhoaHocProvider.GetByIdLoaiKhoaHoc(_IdLoaiKhoaHoc, StartIndex, PageSize, out count);
 			}
 			return GetSelectData(SelectMethod.ToString(), inputParameters, out count);

@@ -41,7 +41,7 @@ namespace VALLAVIO.Web.Data
 			System.Collections.IDictionary inputParameters = GetParameterValues();
 			if (SelectMethod == MauWebSelectMethod.GetByIdLoaiMauWeb)
 			{
-				int _IdLoaiMauWeb = inputParameters["IdLoaiMauWeb"]!=null ? (int) EntityUtil.ChangeType(inputParameters["IdLoaiMauWeb"], typeof(int)) : (int)0;
+				int _IdLoaiMauWeb = inputParameters["IdLoaiMauWeb"]!=null ? (int) EntityUtil.ChangeType(inputParameters["IdLoaiMauWeb"], typeof(int)) : 0;
 				return MauWebProvider.GetByIdLoaiMauWeb(_IdLoaiMauWeb, StartIndex, PageSize, out count);
 			}
 			return GetSelectData(SelectMethod.ToString(), inputParameters, out count);

@@ -97,7 +97,7 @@ namespace VALLAVIO.Web.Data
 					case VideoSelectMethod.GetById:
 					// A missing Id parameter becomes 0, which then queries for a row with key 0
 					// instead of failing.
-					int _Id = inputParameters["Id"]!=null ? (int) EntityUtil.ChangeType(inputParameters["Id"], typeof(int)) : (int)0;
+					int _Id = inputParameters["Id"]!=null ? (int) EntityUtil.ChangeType(inputParameters["Id"], typeof(int)) : 0;
 					item = VideoProvider.GetById(_Id);
 					list = new TList<VALLAVIO.Entities.Video>();
 					if(item != null)list.Add(item);
@@ -105,7 +105,7 @@ namespace VALLAVIO.Web.Data
 					break;
 					case VideoSelectMethod.GetByIdLoaiVideo:
 					// As with Id, a missing IdLoaiVideo falls back to 0.
-					int _IdLoaiVideo = inputParameters["IdLoaiVideo"]!=null ? (int) EntityUtil.ChangeType(inputParameters["IdLoaiVideo"], typeof(int)) : (int)0;
+					int _IdLoaiVideo = inputParameters["IdLoaiVideo"]!=null ? (int) EntityUtil.ChangeType(inputParameters["IdLoaiVideo"], typeof(int)) : 0;
 					list = VideoProvider.GetByIdLoaiVideo(_IdLoaiVideo, StartIndex, PageSize, out count);
 					break;
 				default:
