@@ -224,8 +224,7 @@ namespace VALLAVIO.Web.UI
 		/// </summary>
 		internal string RenderAtDesignTime ()
 		{
-			string result = "Designer currently not implemented" ;
-			return result;
+			return "Designer currently not implemented" ;
 		}
 		
 		#endregion Designer Renderer Helper
