@@ -38,10 +38,10 @@ namespace VALLAVIO.Web.UI
         {
             // Initialize throws for any component that is not a LoaiVideoRepeater, so this cast
             // always succeeds once the designer is initialized.
-            LoaiVideoRepeater loaitintucRepeater = (LoaiVideoRepeater)Component;
+            LoaiVideoRepeater loaiVideoRepeater = (LoaiVideoRepeater)Component;
             // Binds data before the base call renders the control, so the preview shows the bound
             // output instead of the unbound control.
-            loaitintucRepeater.DataBind();
+            loaiVideoRepeater.DataBind();
             return base.GetDesignTimeHtml();
         }
     }
