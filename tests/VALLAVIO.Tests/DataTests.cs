@@ -71,7 +71,7 @@ namespace VALLAVIO.Tests
 			return entity;
 		}
 
-		#region the provider starts from configuration
+		#region The provider starts from configuration
 		[Fact]
 		public void ProviderStartsFromConfiguration()
 		{
@@ -106,7 +106,7 @@ namespace VALLAVIO.Tests
 		}
 		#endregion
 
-		#region the KhoaHoc table
+		#region The KhoaHoc table
 		[Fact]
 		public void KhoaHocThroughTheProvider()
 		{
@@ -290,7 +290,7 @@ namespace VALLAVIO.Tests
 		}
 		#endregion
 
-		#region raw commands and transactions
+		#region Raw commands and transactions
 		[Fact]
 		public void RawCommandsWithAndWithoutTransaction()
 		{

@@ -8,7 +8,7 @@ using Xunit;
 namespace VALLAVIO.Tests
 {
 	/// <summary>
-	/// the services other than VideoService, each over its own provider code and SQL.
+	/// The services other than VideoService, each over its own provider code and SQL.
 	/// </summary>
 	public class OtherServiceTests
 	{

@@ -19,7 +19,7 @@ using Xunit;
 namespace VALLAVIO.Tests
 {
 	/// <summary>
-	/// the data sources, filters and repeaters, driven as a page drives them.
+	/// The data sources, filters and repeaters, driven as a page drives them.
 	/// </summary>
 	public class WebTests
 	{
